@@ -149,9 +149,9 @@ namespace PropertyManager.UserControls
             this.mnu_PropertyListHeader = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.propertyListColumnsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tmr_UpdateTotals = new System.Windows.Forms.Timer(this.components);
-            this.customPanel3 = new PropertyManager.UserControls.CustomPanel();
-            this.pnl_Totals = new PropertyManager.UserControls.CustomPanel();
-            this.customPanel1 = new PropertyManager.UserControls.CustomPanel();
+            this.customPanel3 = new global::PropertyManager.UserControls.CustomPanel();
+            this.pnl_Totals = new global::PropertyManager.UserControls.CustomPanel();
+            this.customPanel1 = new global::PropertyManager.UserControls.CustomPanel();
             this.toolStrip1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dg_PropertyList)).BeginInit();
             this.mnu_PropertyList.SuspendLayout();

@@ -1,0 +1,10 @@
+using System;
+using System.Windows.Forms;
+
+namespace PropertyManager.Forms
+{
+    public class AlarmDetailsForm : Form
+    {
+        public string AlertID = "";
+    }
+}

@@ -1,0 +1,70 @@
+using System;
+using System.IO;
+using PropertyManager.Objects;
+using PropertyManager.Properties;
+using PropertyManager.Utilities;
+using Xunit;
+
+namespace PropertyManager.Tests
+{
+    public class StartupTests
+    {
+        [Fact]
+        public void MainFormStartsAsTrialOnSavedData()
+        {
+            TestHelper.NewDataFolder();
+            County obj_County = TestHelper.AddCounty("Lee", new DateTime(2027, 5, 1));
+            TestHelper.AddProperty(obj_County, "12-34");
+
+            MainForm frm_Main = TestHelper.StartMainForm();
+            try
+            {
+                Assert.Same(frm_Main, Globals.frm_Main);
+                Assert.False(Settings.Default.Registered);
+                Assert.StartsWith("Tax Lien Property Manager Pro (Trial Version)", frm_Main.Text);
+                Assert.Equal("12-34", Globals.obj_PropertyList.Properties[0].MapNumber);
+                Assert.Equal("1", frm_Main.frm_List.obj_PropertyList.GetTotalRows());
+                Assert.Equal(51, Globals.obj_ZipcodeList.States.Count);
+                Assert.True(Globals.obj_FieldMapping.MappedFields.Count > 0);
+            }
+            finally
+            {
+                TestHelper.Close(frm_Main);
+            }
+            Assert.True(File.Exists(Globals.GetMappedFieldFile()));
+        }
+
+        [Fact]
+        public void PropertyListSurvivesSaveAndLoad()
+        {
+            TestHelper.NewDataFolder();
+            County obj_County = TestHelper.AddCounty("Lee", new DateTime(2027, 5, 1));
+            Property obj_Property = TestHelper.AddProperty(obj_County, "12-34");
+            obj_Property.Bought = 1500m;
+            Alert obj_Alert = new Alert();
+            obj_Alert.Title = "Call the clerk";
+            obj_Alert.Deadline = new DateTime(2027, 4, 2);
+            Globals.obj_PropertyList.Alerts.Add(obj_Alert);
+            PhoneEntry obj_Contact = new PhoneEntry();
+            obj_Contact.LastName = "Smith";
+            Globals.obj_PropertyList.PhoneList.Add(obj_Contact);
+            Globals.obj_PropertyList.VisibleListColumns.Add("Owner Name");
+            Globals.obj_PropertyList.TotalBudgeted = 25000m;
+
+            LocalDataHelper.SavePropertyList(Globals.GetPropertyListFile());
+            LocalDataHelper.LoadPropertyList(Globals.GetPropertyListFile());
+
+            PropertyList obj_Loaded = Globals.obj_PropertyList;
+            Assert.Equal("12-34", obj_Loaded.Properties[0].MapNumber);
+            Assert.Equal(1500m, obj_Loaded.Properties[0].Bought);
+            Assert.Equal(obj_County.GUID, obj_Loaded.Counties[0].GUID);
+            Assert.Equal(new DateTime(2027, 5, 1), obj_Loaded.Counties[0].SalesDates[0].CurrentSalesDate);
+            Assert.Equal("Call the clerk", obj_Loaded.Alerts[0].Title);
+            Assert.Equal("", obj_Loaded.Alerts[0].CountyID);
+            Assert.Equal(new DateTime(2027, 4, 2), obj_Loaded.Alerts[0].Deadline);
+            Assert.Equal("Smith", obj_Loaded.PhoneList[0].LastName);
+            Assert.Equal("Owner Name", obj_Loaded.VisibleListColumns[0]);
+            Assert.Equal(25000m, obj_Loaded.TotalBudgeted);
+        }
+    }
+}

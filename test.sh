@@ -4,7 +4,8 @@ set -e
 cd "$(dirname "$0")"
 bash setup.sh
 out=tests/PropertyManager.Tests/bin/Debug/net48
-runner=$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48)/xunit.console.exe
+packages=$(dotnet nuget locals global-packages --list | sed 's/^global-packages: *//')
+runner="${packages%/}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 home=$(mktemp -d)
 mkdir -p "$home/.local/share"
 set +e

@@ -674,9 +674,9 @@ namespace PropertyManager.Forms
 									}
 									else
 									{
+										sfCenter.Alignment = StringAlignment.Near;
 										e.Graphics.DrawString(dg_Properties[dgvc.Index, dgvr.Index].Value.ToString(), myFontRegular,
 										Brushes.Black, rect, sfCenter);
-										sfCenter.Alignment = StringAlignment.Near;
 									}
 								}
 								int_X += int_ColumnWidth;

@@ -1,0 +1,89 @@
+using System.Windows.Forms;
+using PropertyManager.Forms;
+using PropertyManager.Objects;
+using PropertyManager.Utilities;
+using Xunit;
+
+namespace PropertyManager.Tests
+{
+    public class PhoneListTests
+    {
+        private static T Find<T>(Form frm, string Name) where T : Control
+        {
+            return (T)frm.Controls.Find(Name, true)[0];
+        }
+
+        private static PhoneEntry AddContact(string LastName, string Company)
+        {
+            PhoneEntry obj_Contact = new PhoneEntry();
+            obj_Contact.LastName = LastName;
+            obj_Contact.Company = Company;
+            Globals.obj_PropertyList.PhoneList.Add(obj_Contact);
+            return obj_Contact;
+        }
+
+        [Fact]
+        public void SearchInUpperCaseFindsContact()
+        {
+            TestHelper.NewDataFolder();
+            AddContact("Smith", "Lee County Tax Office");
+            AddContact("Jones", "Collier Title");
+
+            PhoneListForm frm_PhoneList = new PhoneListForm();
+            frm_PhoneList.Show();
+            Application.DoEvents();
+            try
+            {
+                Find<TextBox>(frm_PhoneList, "txt_Search").Text = "COLLIER";
+                DataGridView dg_PhoneList = Find<DataGridView>(frm_PhoneList, "dg_PhoneList");
+                Assert.Equal(1, dg_PhoneList.Rows.Count);
+                Assert.Equal("Jones", ((PhoneEntry)dg_PhoneList.Rows[0].DataBoundItem).LastName);
+            }
+            finally
+            {
+                frm_PhoneList.Close();
+                frm_PhoneList.Dispose();
+            }
+        }
+
+        [Fact]
+        public void AddEditDeleteThroughFormAreSaved()
+        {
+            TestHelper.NewDataFolder();
+            AddContact("Jones", "Collier Title");
+
+            PhoneListForm frm_PhoneList = new PhoneListForm();
+            frm_PhoneList.Show();
+            Application.DoEvents();
+            try
+            {
+                DataGridView dg_PhoneList = Find<DataGridView>(frm_PhoneList, "dg_PhoneList");
+                Find<Button>(frm_PhoneList, "btn_New").PerformClick();
+                Find<TextBox>(frm_PhoneList, "txt_LastName").Text = "Smith";
+                Find<TextBox>(frm_PhoneList, "txt_Phone").Text = "555 000 1111";
+                Find<Button>(frm_PhoneList, "btn_Save").PerformClick();
+                Assert.Equal(2, dg_PhoneList.Rows.Count);
+
+                Find<TextBox>(frm_PhoneList, "txt_Search").Text = "smith";
+                Find<TextBox>(frm_PhoneList, "txt_Phone").Text = "(555) 123-4567";
+                Find<Button>(frm_PhoneList, "btn_Save").PerformClick();
+
+                Find<TextBox>(frm_PhoneList, "txt_Search").Text = "jones";
+                Find<Button>(frm_PhoneList, "btn_Delete").PerformClick();
+                Find<TextBox>(frm_PhoneList, "txt_Search").Text = "";
+                Assert.Equal(1, dg_PhoneList.Rows.Count);
+                Assert.Equal("(555) 123-4567", dg_PhoneList.Rows[0].Cells["col_Phone"].FormattedValue);
+            }
+            finally
+            {
+                frm_PhoneList.Close();
+                frm_PhoneList.Dispose();
+            }
+
+            LocalDataHelper.LoadPropertyList(Globals.GetPropertyListFile());
+            PhoneEntry obj_Saved = Assert.Single(Globals.obj_PropertyList.PhoneList);
+            Assert.Equal("Smith", obj_Saved.LastName);
+            Assert.Equal("(555) 123-4567", obj_Saved.Phone);
+        }
+    }
+}

@@ -141,7 +141,13 @@ namespace PropertyManager.Forms
 
         private void RefreshList()
         {
+            PhoneEntry obj_Selected = obj_Contact;
             dg_PhoneList.DataSource = DatabaseHelper.GetPhoneList(txt_Search.Text.ToLower());
+            foreach (DataGridViewRow dgvr in dg_PhoneList.Rows)
+            {
+                if (dgvr.DataBoundItem == obj_Selected)
+                    dg_PhoneList.CurrentCell = dgvr.Cells[0];
+            }
             dg_PhoneList_SelectionChanged(dg_PhoneList, EventArgs.Empty);
         }
 

@@ -224,7 +224,7 @@ namespace PropertyManager.Forms
             // 
             this.col_Bought.DataPropertyName = "Bought";
             this.col_Bought.DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
-            this.col_Bought.DefaultCellStyle.Format = "C2";
+            this.col_Bought.DefaultCellStyle.Format = "$#,##0.00";
             this.col_Bought.HeaderText = "Bought";
             this.col_Bought.Name = "col_Bought";
             // 
@@ -239,7 +239,7 @@ namespace PropertyManager.Forms
             // 
             this.col_Redeemed.DataPropertyName = "Redeemed";
             this.col_Redeemed.DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
-            this.col_Redeemed.DefaultCellStyle.Format = "C2";
+            this.col_Redeemed.DefaultCellStyle.Format = "$#,##0.00";
             this.col_Redeemed.HeaderText = "Redeemed";
             this.col_Redeemed.Name = "col_Redeemed";
             // 
@@ -247,7 +247,7 @@ namespace PropertyManager.Forms
             // 
             this.col_NetProfit.DataPropertyName = "NetProfit";
             this.col_NetProfit.DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
-            this.col_NetProfit.DefaultCellStyle.Format = "C2";
+            this.col_NetProfit.DefaultCellStyle.Format = "$#,##0.00";
             this.col_NetProfit.HeaderText = "Net Profit";
             this.col_NetProfit.Name = "col_NetProfit";
             // 

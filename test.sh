@@ -17,4 +17,6 @@ passed=$(count passed)
 failed=$(count failed)
 [ -f "$home/results.xml" ] || failed=$((failed + 1))
 echo "$passed passed, $failed failed"
-[ "$rc" = 0 ] && [ "$failed" = 0 ]
+# Mono can crash while finalizing forms at exit, after the results are written: the results decide
+[ "$rc" = 0 ] || echo "runner exit code $rc"
+[ "$failed" = 0 ] && [ "$passed" -gt 0 ]

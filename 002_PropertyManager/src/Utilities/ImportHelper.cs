@@ -478,7 +478,7 @@ namespace PropertyManager.Utilities
                                             else
                                                 current_property.OwnerAddressStreet2 = current;
                                         }
-                                        else if (entryField == "Owner Address City, State and Zip")
+                                        else if (entryField == "Owner Address City and State")
                                         {
                                             // This variant also joins a split ZIP+4. For example,
                                             // "Springfield IL 62704 1234" gives zip "62704-1234",
@@ -707,7 +707,7 @@ namespace PropertyManager.Utilities
                                                 current_property.OwnerLivesAtProperty = true;
                                             }
                                         }
-                                        else if (header == "Death")
+                                        else if (entryField == "Death")
                                         {
                                             if (current_property.OwnerDeath.Trim() == "" || bln_Overwrite) current_property.OwnerDeath = current;
                                         }
@@ -1028,7 +1028,7 @@ namespace PropertyManager.Utilities
                                                 else
                                                     current_property.OwnerAddressStreet2 = current;
                                             }
-                                            else if (entryField == "Owner Address City, State and Zip")
+                                            else if (entryField == "Owner Address City and State")
                                             {
                                                 if (Globals.IsNumeric(current.Substring(current.Length - 4, 4)) && current.Contains(" "))
                                                 {
@@ -1222,7 +1222,7 @@ namespace PropertyManager.Utilities
                                                     current_property.OwnerLivesAtProperty = true;
                                                 }
                                             }
-                                            else if (header == "Death")
+                                            else if (entryField == "Death")
                                             {
                                                 if (current_property.OwnerDeath.Trim() == "" || bln_Overwrite) current_property.OwnerDeath = current;
                                             }

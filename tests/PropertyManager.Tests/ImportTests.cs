@@ -1,0 +1,187 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using NPOI.HSSF.UserModel;
+using NPOI.SS.UserModel;
+using PropertyManager.Forms;
+using PropertyManager.Objects;
+using PropertyManager.Utilities;
+using Xunit;
+
+namespace PropertyManager.Tests
+{
+    public class ImportTests
+    {
+        private static readonly string[] arr_Header = { "Map Number", "Sales Date", "Owner Name", "Property Address", "Mailing Address 2", "Owner Death" };
+
+        // A fresh data folder with the default field mapping, as MainForm loads it
+        private static string NewImportFolder()
+        {
+            string str_Dir = TestHelper.NewDataFolder();
+            LocalDataHelper.LoadMappedFields(Globals.GetMappedFieldFile(), false);
+            // The loaders copy the file into local application data first
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData));
+            return str_Dir;
+        }
+
+        private static string WriteCsv(string Dir, params string[][] Rows)
+        {
+            string str_File = Path.Combine(Dir, Guid.NewGuid().ToString("N") + ".csv");
+            File.WriteAllLines(str_File, new[] { string.Join(",", arr_Header) }.Concat(Rows.Select(r => string.Join(",", r))).ToArray());
+            return str_File;
+        }
+
+        private static string WriteXls(string Dir, params string[][] Rows)
+        {
+            string str_File = Path.Combine(Dir, Guid.NewGuid().ToString("N") + ".xls");
+            HSSFWorkbook obj_Book = new HSSFWorkbook();
+            ISheet obj_Sheet = obj_Book.CreateSheet("Sheet1");
+            string[][] arr_Rows = new[] { arr_Header }.Concat(Rows).ToArray();
+            for (int i = 0; i < arr_Rows.Length; i++)
+            {
+                IRow obj_Row = obj_Sheet.CreateRow(i);
+                for (int j = 0; j < arr_Rows[i].Length; j++)
+                    obj_Row.CreateCell(j).SetCellValue(arr_Rows[i][j]);
+            }
+            using (FileStream obj_Stream = File.Create(str_File))
+                obj_Book.Write(obj_Stream);
+            return str_File;
+        }
+
+        private static T Get<T>(ImportFileForm frm, string Name)
+        {
+            return (T)typeof(ImportFileForm).GetField(Name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
+        }
+
+        // Picks the file and county, loads, and imports, as a user of Tools > Import would
+        private static void ImportThroughForm(string FileName, string County, DialogResult OverrideAnswer)
+        {
+            ImportFileForm frm_Import = new ImportFileForm();
+            frm_Import.Show();
+            Application.DoEvents();
+            Get<TextBox>(frm_Import, "txt_FileName").Text = FileName;
+            Get<ComboBox>(frm_Import, "ddl_County").SelectedItem = County;
+            Get<Button>(frm_Import, "btn_Load").PerformClick();
+            Assert.True(Get<DataGridView>(frm_Import, "dg_Properties").Rows.Count > 0);
+
+            Timer tmr = TestHelper.Answer<PropertyOverrideForm>(OverrideAnswer);
+            Get<Button>(frm_Import, "btn_Import").PerformClick();
+            tmr.Stop();
+            frm_Import.Close();
+            frm_Import.Dispose();
+        }
+
+        private static void AssertImportedAndSaved(string FileName)
+        {
+            TestHelper.AddCounty("Lee", new DateTime(2027, 5, 1));
+            TestHelper.AddCounty("Collier", new DateTime(2027, 5, 1));
+
+            ImportThroughForm(FileName, "Collier", DialogResult.Cancel);
+
+            LocalDataHelper.LoadPropertyList(Globals.GetPropertyListFile());
+            Assert.Equal(2, Globals.obj_PropertyList.Properties.Count);
+            Property obj_First = Globals.obj_PropertyList.Properties[0];
+            Assert.Equal("10-01", obj_First.MapNumber);
+            Assert.Equal("Collier", obj_First.CountyName);
+            Assert.Equal("John Smith", obj_First.OwnerName);
+            Assert.Equal("12 Oak St", obj_First.PhysicalAddressStreet1);
+            Assert.Equal("Florida", obj_First.PhysicalAddressState);
+            Assert.Equal(new DateTime(2027, 6, 1), Globals.obj_PropertyList.Properties[1].SalesDate);
+            Assert.Contains(DatabaseHelper.GetCountyByName("Collier").SalesDates, d => d.CurrentSalesDate == new DateTime(2027, 6, 1));
+        }
+
+        private static readonly string[] arr_Smith = { "10-01", "2027-05-01", "John Smith", "12 Oak St", "", "" };
+        private static readonly string[] arr_Lee = { "10-02", "2027-06-01", "Ann Lee", "3 Gulf Dr", "", "" };
+
+        [Fact]
+        public void CsvFileImportsIntoChosenCounty()
+        {
+            string str_Dir = NewImportFolder();
+            AssertImportedAndSaved(WriteCsv(str_Dir, arr_Smith, arr_Lee));
+        }
+
+        [Fact]
+        public void XlsFileImportsIntoChosenCounty()
+        {
+            string str_Dir = NewImportFolder();
+            AssertImportedAndSaved(WriteXls(str_Dir, arr_Smith, arr_Lee));
+        }
+
+        [Fact]
+        public void ReimportFollowsPropertyOverrideAnswer()
+        {
+            string str_Dir = NewImportFolder();
+            TestHelper.AddCounty("Lee", new DateTime(2027, 5, 1));
+            ImportThroughForm(WriteCsv(str_Dir, arr_Smith), "Lee", DialogResult.Cancel);
+            string str_Again = WriteCsv(str_Dir, new[] { "10-01", "2027-05-01", "Mary Jones", "", "", "" });
+
+            ImportThroughForm(str_Again, "Lee", DialogResult.Cancel);
+            Assert.Single(Globals.obj_PropertyList.Properties);
+            Assert.Equal("John Smith", Globals.obj_PropertyList.Properties[0].OwnerName);
+
+            ImportThroughForm(str_Again, "Lee", DialogResult.Yes);
+            Assert.Single(Globals.obj_PropertyList.Properties);
+            Assert.Equal("Mary Jones", Globals.obj_PropertyList.Properties[0].OwnerName);
+            Assert.Equal("12 Oak St", Globals.obj_PropertyList.Properties[0].PhysicalAddressStreet1);
+        }
+
+        // Loads the rows as the import form has ImportHelper do it
+        private static void LoadBoth(string Dir, bool Overwrite, string[] Row, Action<Property> Check)
+        {
+            foreach (string str_File in new[] { WriteCsv(Dir, Row), WriteXls(Dir, Row) })
+            {
+                ImportHelper obj_Importer = new ImportHelper();
+                obj_Importer.FileName = str_File;
+                obj_Importer.County = "Lee";
+                obj_Importer.SalesDate = new DateTime(2027, 5, 1);
+                obj_Importer.OverwriteFields = Overwrite;
+                obj_Importer.LoadData();
+                Check(obj_Importer.PropertyData.Single());
+            }
+        }
+
+        [Fact]
+        public void OwnerAddressCityAndStateColumnIsRead()
+        {
+            string str_Dir = NewImportFolder();
+            TestHelper.AddCounty("Lee", new DateTime(2027, 5, 1));
+            LoadBoth(str_Dir, false, new[] { "10-01", "2027-05-01", "John Smith", "", "Springfield IL 62704", "" }, obj_Property =>
+            {
+                Assert.Equal("Springfield", obj_Property.OwnerAddressCity);
+                Assert.Equal("IL", obj_Property.OwnerAddressState);
+                Assert.Equal("62704", obj_Property.OwnerAddressZip);
+            });
+        }
+
+        [Fact]
+        public void DeathColumnSetsOwnerDeath()
+        {
+            string str_Dir = NewImportFolder();
+            TestHelper.AddCounty("Lee", new DateTime(2027, 5, 1));
+            LoadBoth(str_Dir, true, new[] { "10-01", "2027-05-01", "John Smith", "", "", "Deceased 2019" }, obj_Property =>
+                Assert.Equal("Deceased 2019", obj_Property.OwnerDeath));
+        }
+
+        [Fact]
+        public void LoadRefusesOtherFileTypes()
+        {
+            string str_Dir = NewImportFolder();
+            TestHelper.AddCounty("Lee", new DateTime(2027, 5, 1));
+            string str_File = Path.Combine(str_Dir, "list.txt");
+            File.WriteAllText(str_File, string.Join(",", arr_Header));
+            ImportFileForm frm_Import = new ImportFileForm();
+            frm_Import.Show();
+            Application.DoEvents();
+            Get<TextBox>(frm_Import, "txt_FileName").Text = str_File;
+            Timer tmr = TestHelper.Answer(typeof(Form), DialogResult.OK);
+            Get<Button>(frm_Import, "btn_Load").PerformClick();
+            tmr.Stop();
+            Assert.False(Get<Button>(frm_Import, "btn_Import").Enabled);
+            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is LoadDataProgressForm);
+            frm_Import.Close();
+            frm_Import.Dispose();
+        }
+    }
+}

@@ -446,7 +446,7 @@ namespace PropertyManager.Utilities
                                         {
                                             if (current_property.PropertyType.Trim() == "" || bln_Overwrite) current_property.PropertyType = current;
                                         }
-                                        else if (entryField == "Owner Address City, State and Zip")
+                                        else if (entryField == "Owner Address City and State")
                                         {
                                             // Splits a combined "City, ST Zip" cell from the right
                                             // when the last four characters are numeric and the
@@ -478,7 +478,7 @@ namespace PropertyManager.Utilities
                                             else
                                                 current_property.OwnerAddressStreet2 = current;
                                         }
-                                        else if (entryField == "Owner Address City and State")
+                                        else if (entryField == "Owner Address City, State and Zip")
                                         {
                                             // This variant also joins a split ZIP+4. For example,
                                             // "Springfield IL 62704 1234" gives zip "62704-1234",
@@ -1009,7 +1009,7 @@ namespace PropertyManager.Utilities
                                             {
                                                 if (current_property.PropertyType.Trim() == "" || bln_Overwrite) current_property.PropertyType = current;
                                             }
-                                            else if (entryField == "Owner Address City, State and Zip")
+                                            else if (entryField == "Owner Address City and State")
                                             {
                                                 if (Globals.IsNumeric(current.Substring(current.Length - 4, 4)) && current.Contains(" "))
                                                 {
@@ -1028,7 +1028,7 @@ namespace PropertyManager.Utilities
                                                 else
                                                     current_property.OwnerAddressStreet2 = current;
                                             }
-                                            else if (entryField == "Owner Address City and State")
+                                            else if (entryField == "Owner Address City, State and Zip")
                                             {
                                                 if (Globals.IsNumeric(current.Substring(current.Length - 4, 4)) && current.Contains(" "))
                                                 {

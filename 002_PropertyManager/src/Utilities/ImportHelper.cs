@@ -446,7 +446,7 @@ namespace PropertyManager.Utilities
                                         {
                                             if (current_property.PropertyType.Trim() == "" || bln_Overwrite) current_property.PropertyType = current;
                                         }
-                                        else if (entryField == "Owner Address City, State and Zip")
+                                        else if (entryField == "Owner Address City and State")
                                         {
                                             // Splits a combined "City, ST Zip" cell from the right
                                             // when the last four characters are numeric and the
@@ -707,7 +707,7 @@ namespace PropertyManager.Utilities
                                                 current_property.OwnerLivesAtProperty = true;
                                             }
                                         }
-                                        else if (header == "Death")
+                                        else if (entryField == "Death")
                                         {
                                             if (current_property.OwnerDeath.Trim() == "" || bln_Overwrite) current_property.OwnerDeath = current;
                                         }
@@ -1009,7 +1009,7 @@ namespace PropertyManager.Utilities
                                             {
                                                 if (current_property.PropertyType.Trim() == "" || bln_Overwrite) current_property.PropertyType = current;
                                             }
-                                            else if (entryField == "Owner Address City, State and Zip")
+                                            else if (entryField == "Owner Address City and State")
                                             {
                                                 if (Globals.IsNumeric(current.Substring(current.Length - 4, 4)) && current.Contains(" "))
                                                 {
@@ -1222,7 +1222,7 @@ namespace PropertyManager.Utilities
                                                     current_property.OwnerLivesAtProperty = true;
                                                 }
                                             }
-                                            else if (header == "Death")
+                                            else if (entryField == "Death")
                                             {
                                                 if (current_property.OwnerDeath.Trim() == "" || bln_Overwrite) current_property.OwnerDeath = current;
                                             }

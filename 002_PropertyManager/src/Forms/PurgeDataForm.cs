@@ -103,9 +103,8 @@ namespace PropertyManager.Forms
                     }
 
                     if (chk_Bought.Checked && property.Bought > 0) delete_Property = false;
-                    // Only a case-insensitive "yes" counts as interest; any other value leaves the
-                    // property deletable.
-                    if (chk_Interest.Checked && property.Interested.ToLower() == "yes") delete_Property = false;
+                    // Any "Yes, ..." interest value spares the property.
+                    if (chk_Interest.Checked && property.Interested.ToLower().StartsWith("yes")) delete_Property = false;
 
                     if (delete_Property) properties_to_delete.Add(property.GUID);
                 }

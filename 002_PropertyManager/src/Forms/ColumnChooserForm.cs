@@ -54,8 +54,9 @@ namespace PropertyManager.Forms
                 for (int i = 0; i < lst_Columns.Items.Count; i++)
                 {
                     string str_Column = lst_Columns.Items[i].ToString();
-                    arr_Columns.Remove(str_Column);
-                    if (lst_Columns.GetItemChecked(i))
+                    if (!lst_Columns.GetItemChecked(i))
+                        arr_Columns.Remove(str_Column);
+                    else if (!arr_Columns.Contains(str_Column))
                         arr_Columns.Add(str_Column);
                 }
                 this.DialogResult = DialogResult.OK;

@@ -1,0 +1,467 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.Drawing.Printing;
+using System.IO;
+using System.Windows.Forms;
+using PropertyManager.Forms;
+using PropertyManager.Objects;
+using PropertyManager.Properties;
+using PropertyManager.Utilities;
+using Xunit;
+
+namespace PropertyManager.Tests
+{
+    public class PropertyListTests
+    {
+        // Lee: 12-34 (some interest, bought), 12-35 (struck, no interest); Polk: 77-01 (no interest)
+        private static void AddThreeProperties()
+        {
+            TestHelper.NewDataFolder();
+            County obj_Lee = TestHelper.AddCounty("Lee", new DateTime(2027, 5, 1));
+            County obj_Polk = TestHelper.AddCounty("Polk", new DateTime(2027, 6, 1));
+            Property obj_Property = TestHelper.AddProperty(obj_Lee, "12-34");
+            obj_Property.OwnerName = "Homer";
+            obj_Property.Description = "Lot \"A\", corner";
+            obj_Property.Interested = "Yes, some interest";
+            obj_Property.Bought = 1500m;
+            obj_Property = TestHelper.AddProperty(obj_Lee, "12-35");
+            obj_Property.Struck = "Yes";
+            obj_Property.Interested = "No";
+            obj_Property = TestHelper.AddProperty(obj_Polk, "77-01");
+            obj_Property.Interested = "No";
+        }
+
+        private static int GridRows(MainForm frm_Main)
+        {
+            return frm_Main.frm_List.obj_PropertyList.dg_PropertyList.Rows.Count;
+        }
+
+        private static T Find<T>(Control ctl_Parent, string Name) where T : Control
+        {
+            return (T)ctl_Parent.Controls.Find(Name, true)[0];
+        }
+
+        private static void Pump()
+        {
+            for (int i = 0; i < 5; i++)
+                Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Once, when a modal window of type T shows, runs Act on it (as the user would, then OK).
+        /// </summary>
+        private static Timer ActOn<T>(Action<T> Act) where T : Form
+        {
+            Timer tmr = new Timer();
+            tmr.Interval = 100;
+            tmr.Tick += delegate
+            {
+                foreach (Form frm in Application.OpenForms)
+                {
+                    if (frm is T && frm.Visible && frm.Modal)
+                    {
+                        tmr.Stop();
+                        Act((T)frm);
+                        return;
+                    }
+                }
+            };
+            tmr.Start();
+            return tmr;
+        }
+
+        /// <summary>
+        /// Answers Mono's open/save file dialog: types FileName and clicks Save or Open.
+        /// </summary>
+        private static Timer AnswerFileDialog(string FileName)
+        {
+            return ActOn<Form>(delegate (Form frm)
+            {
+                Button btn_Accept = null;
+                foreach (Control ctl in frm.Controls)
+                {
+                    if (ctl is ComboBox && ((ComboBox)ctl).DropDownStyle == ComboBoxStyle.DropDown)
+                        ctl.Text = FileName;
+                    if (ctl is Button && (ctl.Text == "Save" || ctl.Text == "Open"))
+                        btn_Accept = (Button)ctl;
+                }
+                btn_Accept.PerformClick();
+            });
+        }
+
+        private static void ClickMenu(MainForm frm_Main, string Text)
+        {
+            Queue<ToolStripItem> arr_Items = new Queue<ToolStripItem>();
+            foreach (ToolStripItem itm in frm_Main.menuStrip1.Items)
+                arr_Items.Enqueue(itm);
+            while (arr_Items.Count > 0)
+            {
+                ToolStripItem itm = arr_Items.Dequeue();
+                if (itm.Text == Text)
+                {
+                    itm.PerformClick();
+                    return;
+                }
+                if (itm is ToolStripMenuItem)
+                    foreach (ToolStripItem itm_Child in ((ToolStripMenuItem)itm).DropDownItems)
+                        arr_Items.Enqueue(itm_Child);
+            }
+            throw new ArgumentException(Text);
+        }
+
+        private static void SetChecked(CheckedListBox lst, string Item, bool Checked)
+        {
+            lst.SetItemChecked(lst.Items.IndexOf(Item), Checked);
+        }
+
+        /// <summary>
+        /// Opens the preview as MainForm's File > Print entries do and renders its document
+        /// from the first page, returning the page images.
+        /// </summary>
+        private static List<Image> PrintPages(MainForm frm_Main, string PrintType)
+        {
+            PrintPreviewForm frm_Preview = new PrintPreviewForm();
+            frm_Preview.PrintType = PrintType;
+            frm_Preview.dg_Properties = frm_Main.frm_List.obj_PropertyList.dg_PropertyList;
+            frm_Preview.Show();
+            Pump();
+            // Refresh Preview resets the paging counters; the pages are then drawn here
+            Find<ToolStrip>(frm_Preview, "toolStrip1").Items["toolStripButton1"].PerformClick();
+            PrintDocument doc = Find<PrintPreviewControl>(frm_Preview, "printPreviewControl1").Document;
+            PreviewPrintController ctl_Preview = new PreviewPrintController();
+            doc.PrintController = ctl_Preview;
+            doc.Print();
+            frm_Preview.Close();
+            frm_Preview.Dispose();
+            List<Image> arr_Pages = new List<Image>();
+            foreach (PreviewPageInfo obj_Page in ctl_Preview.GetPreviewPageInfo())
+                arr_Pages.Add(obj_Page.Image);
+            return arr_Pages;
+        }
+
+        // Rows of the printed list below its header: the table's left border runs down from the
+        // top margin (100) in steps of one 14-unit row.
+        private static int DrawnRows(Image img_Page)
+        {
+            Bitmap bmp = new Bitmap(img_Page);
+            int int_Y = 100;
+            while (bmp.GetPixel(100, int_Y).GetBrightness() < 0.5f)
+                int_Y++;
+            return (int_Y - 100) / 14 - 1;
+        }
+
+        [Fact]
+        public void FiltersNarrowTheListAndClearingThemRestoresIt()
+        {
+            AddThreeProperties();
+            MainForm frm_Main = TestHelper.StartMainForm();
+            try
+            {
+                frm_Main.ShowFilters(true);
+                PropertyFilterForm frm_Filters = frm_Main.frm_Filters;
+                Assert.Equal(3, GridRows(frm_Main));
+
+                frm_Filters.txt_MapNumber.Text = "12-";
+                Assert.Equal(2, GridRows(frm_Main));
+                frm_Filters.ddl_Interested.SelectedItem = "Any Interest";
+                Assert.Equal(1, GridRows(frm_Main));
+                frm_Filters.chk_Struck.Checked = true;
+                Assert.Equal(0, GridRows(frm_Main));
+                Assert.Equal("Property Filter !!!", frm_Main.btn_PropertyFilter.Text);
+
+                frm_Filters.chk_Struck.Checked = false;
+                frm_Filters.ddl_Interested.SelectedIndex = 0;
+                frm_Filters.txt_MapNumber.Text = "";
+                Assert.Equal(3, GridRows(frm_Main));
+                Assert.Equal("Property Filter", frm_Main.btn_PropertyFilter.Text);
+            }
+            finally
+            {
+                TestHelper.Close(frm_Main);
+            }
+        }
+
+        [Fact]
+        public void FilterWindowXOnlyHidesItAndMainFormClosesIt()
+        {
+            AddThreeProperties();
+            MainForm frm_Main = TestHelper.StartMainForm();
+            PropertyFilterForm frm_Filters;
+            try
+            {
+                frm_Main.ShowFilters(true);
+                frm_Filters = frm_Main.frm_Filters;
+                frm_Filters.txt_OwnerName.Text = "Homer";
+
+                frm_Filters.Close();
+                Pump();
+
+                Assert.False(frm_Filters.IsDisposed);
+                Assert.False(frm_Filters.Visible);
+                Assert.False(frm_Main.btn_PropertyFilter.Checked);
+                frm_Main.ShowFilters(true);
+                Assert.Same(frm_Filters, frm_Main.frm_Filters);
+                Assert.Equal("Homer", frm_Filters.txt_OwnerName.Text);
+            }
+            finally
+            {
+                TestHelper.Close(frm_Main);
+            }
+            Assert.True(frm_Filters.NowClosing);
+            Assert.True(frm_Filters.IsDisposed);
+        }
+
+        [Fact]
+        public void ColumnChooserHidesAndShowsListColumns()
+        {
+            AddThreeProperties();
+            MainForm frm_Main = TestHelper.StartMainForm();
+            try
+            {
+                DataGridView dg = frm_Main.frm_List.obj_PropertyList.dg_PropertyList;
+                ColumnChooserForm frm_Columns = new ColumnChooserForm(dg);
+                frm_Columns.ListType = "List";
+                frm_Columns.Show();
+                Pump();
+                CheckedListBox lst_Columns = Find<CheckedListBox>(frm_Columns, "lst_Columns");
+                Assert.False(lst_Columns.Items.Contains("Notes"));
+                Assert.False(lst_Columns.Items.Contains(""));
+                SetChecked(lst_Columns, "Owner", false);
+                SetChecked(lst_Columns, "Acres", true);
+                Find<Button>(frm_Columns, "btn_OK").PerformClick();
+                Assert.Equal(DialogResult.OK, frm_Columns.DialogResult);
+                frm_Main.frm_List.obj_PropertyList.RefreshGrid();
+
+                Assert.False(dg.Columns["col_Owner"].Visible);
+                Assert.True(dg.Columns["col_Acres"].Visible);
+                Assert.True(dg.Columns["col_MapNumber"].Visible);
+                Assert.Empty(Globals.obj_PropertyList.VisiblePrintColumns);
+            }
+            finally
+            {
+                TestHelper.Close(frm_Main);
+            }
+        }
+
+        [Fact]
+        public void ColumnChooserSetsThePrintedColumns()
+        {
+            AddThreeProperties();
+            MainForm frm_Main = TestHelper.StartMainForm();
+            try
+            {
+                DataGridView dg = frm_Main.frm_List.obj_PropertyList.dg_PropertyList;
+                PrintPreviewForm frm_Preview = new PrintPreviewForm();
+                frm_Preview.PrintType = "List";
+                frm_Preview.dg_Properties = dg;
+                frm_Preview.Show();
+                Pump();
+                Timer tmr = ActOn<ColumnChooserForm>(delegate (ColumnChooserForm frm)
+                {
+                    CheckedListBox lst_Columns = Find<CheckedListBox>(frm, "lst_Columns");
+                    SetChecked(lst_Columns, "Total Value", false);
+                    SetChecked(lst_Columns, "Owner", true);
+                    Find<Button>(frm, "btn_OK").PerformClick();
+                });
+                Find<ToolStrip>(frm_Preview, "toolStrip1").Items["btn_ChooseColumns"].PerformClick();
+                tmr.Stop();
+                Pump();
+
+                Assert.Equal(new[] { "Map Number", "Description", "Owner" }, Globals.obj_PropertyList.VisiblePrintColumns);
+                Assert.True(dg.Columns["col_Owner"].Visible);
+                Assert.False(dg.Columns["col_TotalValue"].Visible);
+                Assert.False(dg.Columns["col_County"].Visible);
+                frm_Preview.Close();
+                Assert.True(dg.Columns["col_County"].Visible);
+            }
+            finally
+            {
+                TestHelper.Close(frm_Main);
+            }
+        }
+
+        [Fact]
+        public void PrintCurrentListDrawsEveryRow()
+        {
+            AddThreeProperties();
+            MainForm frm_Main = TestHelper.StartMainForm();
+            try
+            {
+                List<Image> arr_Pages = PrintPages(frm_Main, "List");
+                Assert.Single(arr_Pages);
+                Assert.Equal(3, DrawnRows(arr_Pages[0]));
+            }
+            finally
+            {
+                TestHelper.Close(frm_Main);
+            }
+        }
+
+        [Fact]
+        public void PrintHighlightedListDrawsOnlySelectedRows()
+        {
+            AddThreeProperties();
+            MainForm frm_Main = TestHelper.StartMainForm();
+            try
+            {
+                DataGridView dg = frm_Main.frm_List.obj_PropertyList.dg_PropertyList;
+                dg.ClearSelection();
+                dg[2, 0].Selected = true;
+                dg[2, 2].Selected = true;
+                List<Image> arr_Pages = PrintPages(frm_Main, "List of Highlighted");
+                Assert.Single(arr_Pages);
+                Assert.Equal(2, DrawnRows(arr_Pages[0]));
+            }
+            finally
+            {
+                TestHelper.Close(frm_Main);
+            }
+        }
+
+        [Fact]
+        public void PrintDetailsGivesOnePagePerProperty()
+        {
+            AddThreeProperties();
+            MainForm frm_Main = TestHelper.StartMainForm();
+            try
+            {
+                Assert.Equal(3, PrintPages(frm_Main, "Details").Count);
+            }
+            finally
+            {
+                TestHelper.Close(frm_Main);
+            }
+        }
+
+        [Fact]
+        public void PrintDetailsWithPhotosAddsAPageForEachPhoto()
+        {
+            AddThreeProperties();
+            for (int i = 1; i <= 2; i++)
+            {
+                Bitmap bmp = new Bitmap(40, 30);
+                Graphics.FromImage(bmp).Clear(Color.Blue);
+                bmp.Save(Path.Combine(Settings.Default.PhotoDirectory, "12-34-0" + i + ".png"), ImageFormat.Png);
+            }
+            MainForm frm_Main = TestHelper.StartMainForm();
+            try
+            {
+                List<Image> arr_Pages = PrintPages(frm_Main, "Details with Photos");
+                Assert.Equal(5, arr_Pages.Count);
+                // The photo fills the page below the top margin
+                Assert.Equal(Color.Blue.ToArgb(), new Bitmap(arr_Pages[1]).GetPixel(300, 300).ToArgb());
+            }
+            finally
+            {
+                TestHelper.Close(frm_Main);
+            }
+        }
+
+        [Fact]
+        public void ExportDataWritesACsvOfAllProperties()
+        {
+            AddThreeProperties();
+            string str_File = Path.Combine(Settings.Default.DatabaseDirectory, "export.csv");
+            MainForm frm_Main = TestHelper.StartMainForm();
+            try
+            {
+                Timer tmr = AnswerFileDialog(str_File);
+                ClickMenu(frm_Main, "Export Data...");
+                tmr.Stop();
+            }
+            finally
+            {
+                TestHelper.Close(frm_Main);
+            }
+            string[] arr_Lines = File.ReadAllLines(str_File);
+            Assert.Equal(4, arr_Lines.Length);
+            Assert.StartsWith("GUID,SalesDate,CountyName,Sequence,MapNumber,OwnerName,", arr_Lines[0]);
+            Assert.StartsWith("\"" + Globals.obj_PropertyList.Properties[0].GUID + "\",", arr_Lines[1]);
+            Assert.Contains(",\"Lee\",\"\",\"12-34\",\"Homer\",", arr_Lines[1]);
+            Assert.Contains(",\"Lot \"\"A\"\", corner\",", arr_Lines[1]);
+            Assert.Contains(",\"1500\",", arr_Lines[1]);
+            Assert.Contains(",\"77-01\",", arr_Lines[3]);
+        }
+
+        [Fact]
+        public void BackupRestoreAndSaveBringBackTheData()
+        {
+            AddThreeProperties();
+            string str_Backup = Path.Combine(Settings.Default.DatabaseDirectory, "projects.bak");
+            MainForm frm_Main = TestHelper.StartMainForm();
+            try
+            {
+                Timer tmr = AnswerFileDialog(str_Backup);
+                ClickMenu(frm_Main, "Backup Project");
+                tmr.Stop();
+                Assert.True(File.Exists(str_Backup));
+
+                Globals.obj_PropertyList.Properties.RemoveAt(0);
+                ClickMenu(frm_Main, "Save Project");
+                Assert.DoesNotContain("12-34", File.ReadAllText(Globals.GetPropertyListFile()));
+                frm_Main.frm_List.obj_PropertyList.RefreshGrid();
+                Assert.Equal(2, GridRows(frm_Main));
+
+                tmr = AnswerFileDialog(str_Backup);
+                ClickMenu(frm_Main, "Restore Project");
+                tmr.Stop();
+                Assert.Equal(3, GridRows(frm_Main));
+                Assert.Equal("12-34", Globals.obj_PropertyList.Properties[0].MapNumber);
+            }
+            finally
+            {
+                TestHelper.Close(frm_Main);
+            }
+            LocalDataHelper.LoadPropertyList(Globals.GetPropertyListFile());
+            Assert.Equal(3, Globals.obj_PropertyList.Properties.Count);
+        }
+
+        // Answers the purge form's "Are you sure" with Yes; leaves the ticked exclusions as set
+        private static List<string> Purge(Action<PurgeDataForm> SetOptions)
+        {
+            PurgeDataForm frm_Purge = new PurgeDataForm();
+            frm_Purge.Show();
+            Pump();
+            SetOptions(frm_Purge);
+            Timer tmr = TestHelper.Answer(typeof(Form), DialogResult.Yes);
+            Find<Button>(frm_Purge, "btn_Purge").PerformClick();
+            tmr.Stop();
+            Assert.Equal(DialogResult.OK, frm_Purge.DialogResult);
+            frm_Purge.Dispose();
+            List<string> arr_Kept = new List<string>();
+            foreach (Property obj_Property in Globals.obj_PropertyList.Properties)
+                arr_Kept.Add(obj_Property.MapNumber);
+            return arr_Kept;
+        }
+
+        [Fact]
+        public void PurgeRemovesAllButTheExcludedCountiesAndBoughtProperties()
+        {
+            AddThreeProperties();
+            TestHelper.AddProperty(Globals.obj_PropertyList.Counties[0], "12-36");
+            List<string> arr_Kept = Purge(delegate (PurgeDataForm frm)
+            {
+                Find<CheckBox>(frm, "chk_Interest").Checked = false;
+                Find<CheckBox>(frm, "chk_County").Checked = true;
+                SetChecked(Find<CheckedListBox>(frm, "lst_Counties"), "Polk", true);
+            });
+            Assert.Equal(new[] { "12-34", "77-01" }, arr_Kept);
+        }
+
+        [Fact]
+        public void PurgeKeepsPropertiesWithAnyInterest()
+        {
+            AddThreeProperties();
+            County obj_Lee = Globals.obj_PropertyList.Counties[0];
+            TestHelper.AddProperty(obj_Lee, "12-36").Interested = "yes";
+            TestHelper.AddProperty(obj_Lee, "12-37").Interested = "Yes, limited interest";
+            List<string> arr_Kept = Purge(delegate (PurgeDataForm frm)
+            {
+                Find<CheckBox>(frm, "chk_Bought").Checked = false;
+            });
+            Assert.Equal(new[] { "12-34", "12-36", "12-37" }, arr_Kept);
+        }
+    }
+}

@@ -69,12 +69,12 @@ namespace PropertyManager.Forms
             // 
             this.lbl_Message.Location = new System.Drawing.Point(12, 12);
             this.lbl_Message.Name = "lbl_Message";
-            this.lbl_Message.Size = new System.Drawing.Size(400, 85);
+            this.lbl_Message.Size = new System.Drawing.Size(400, 50);
             this.lbl_Message.Text = "To buy the full version of Tax Lien Property Manager Pro, click \"Purchase Online\" to open the purchase page in your web browser. Once you have bought a product key, click \"Enter Product Key\" to activate the program.";
             // 
             // btn_Purchase
             // 
-            this.btn_Purchase.Location = new System.Drawing.Point(12, 105);
+            this.btn_Purchase.Location = new System.Drawing.Point(12, 70);
             this.btn_Purchase.Name = "btn_Purchase";
             this.btn_Purchase.Size = new System.Drawing.Size(120, 23);
             this.btn_Purchase.TabIndex = 0;
@@ -84,7 +84,7 @@ namespace PropertyManager.Forms
             // 
             // btn_Activate
             // 
-            this.btn_Activate.Location = new System.Drawing.Point(138, 105);
+            this.btn_Activate.Location = new System.Drawing.Point(138, 70);
             this.btn_Activate.Name = "btn_Activate";
             this.btn_Activate.Size = new System.Drawing.Size(120, 23);
             this.btn_Activate.TabIndex = 1;
@@ -94,7 +94,7 @@ namespace PropertyManager.Forms
             // 
             // btn_Close
             // 
-            this.btn_Close.Location = new System.Drawing.Point(337, 105);
+            this.btn_Close.Location = new System.Drawing.Point(337, 70);
             this.btn_Close.Name = "btn_Close";
             this.btn_Close.Size = new System.Drawing.Size(75, 23);
             this.btn_Close.TabIndex = 2;
@@ -105,7 +105,7 @@ namespace PropertyManager.Forms
             // ProductRegistrationForm
             // 
             this.CancelButton = this.btn_Close;
-            this.ClientSize = new System.Drawing.Size(424, 140);
+            this.ClientSize = new System.Drawing.Size(424, 105);
             this.Controls.Add(this.lbl_Message);
             this.Controls.Add(this.btn_Purchase);
             this.Controls.Add(this.btn_Activate);

@@ -14,6 +14,16 @@ namespace PropertyManager.Properties
             get { return defaultInstance; }
         }
 
+        /// <summary>
+        /// Mono saves a setting never read as an empty value, so each one is read and set first
+        /// </summary>
+        public override void Save()
+        {
+            foreach (SettingsProperty obj_Property in Properties)
+                this[obj_Property.Name] = this[obj_Property.Name];
+            base.Save();
+        }
+
         [UserScopedSetting]
         [DefaultSettingValue("False")]
         public bool Registered

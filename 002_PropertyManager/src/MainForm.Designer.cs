@@ -1213,7 +1213,8 @@ namespace PropertyManager
             try
             {
                 Forms.CountyDetailsForm frm_Add = new Forms.CountyDetailsForm();
-                frm_Add.Show();
+                frm_Add.ShowDialog();
+                frm_List.obj_PropertyList.RefreshGrid();
             }
             catch (Exception ex)
             {

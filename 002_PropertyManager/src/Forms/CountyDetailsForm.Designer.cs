@@ -510,7 +510,6 @@ namespace PropertyManager.Forms
             // 
             // btn_AddNewSalesDate
             // 
-            this.btn_AddNewSalesDate.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.btn_AddNewSalesDate.Location = new System.Drawing.Point(6, 49);
             this.btn_AddNewSalesDate.Name = "btn_AddNewSalesDate";
             this.btn_AddNewSalesDate.Size = new System.Drawing.Size(53, 35);

@@ -16,7 +16,6 @@ namespace PropertyManager.Forms
         public string CountyID = "";
         private bool bln_Dirty = false;
         private bool bln_New = false;
-        private bool bln_OpenDialog = false;
         /// <summary>
         /// This instance's GUID keys the first upsert for a new county, before FillData replaces
         /// the object with the stored copy.
@@ -313,43 +312,33 @@ namespace PropertyManager.Forms
         {
             try
             {
-                // This close was caused by the Add New button, not the user. Cancel it and reset
-                // the flag so the next close is handled normally.
-                if (bln_OpenDialog)
+                if (bln_Dirty)
                 {
-                    bln_OpenDialog = false;
-                    e.Cancel = true;
-                }
-                else
-                {
-                    if (bln_Dirty)
-                    {
-                        DialogResult dr = MessageBox.Show("County data has changed. Would you like to save before closing?",
-                            "Save Changes?",
-                            MessageBoxButtons.YesNoCancel,
-                            MessageBoxIcon.Question);
+                    DialogResult dr = MessageBox.Show("County data has changed. Would you like to save before closing?",
+                        "Save Changes?",
+                        MessageBoxButtons.YesNoCancel,
+                        MessageBoxIcon.Question);
 
-                        if (dr == DialogResult.Yes)
+                    if (dr == DialogResult.Yes)
+                    {
+                        // If the name or state is empty, closing is cancelled instead of
+                        // discarding, so the user can fill them in.
+                        if (txt_CountyName.Text != "" && ddl_OfficeState.Text != "")
                         {
-                            // If the name or state is empty, closing is cancelled instead of
-                            // discarding, so the user can fill them in.
-                            if (txt_CountyName.Text != "" && ddl_OfficeState.Text != "")
-                            {
-                                SaveData();
-                            }
-                            else
-                            {
-                                e.Cancel = true;
-                                MessageBox.Show("County requires a county name and a state.",
-                                    "Required Fields Missing",
-                                    MessageBoxButtons.OK,
-                                    MessageBoxIcon.Warning);
-                            }
+                            SaveData();
                         }
-                        else if (dr == DialogResult.Cancel)
+                        else
                         {
                             e.Cancel = true;
+                            MessageBox.Show("County requires a county name and a state.",
+                                "Required Fields Missing",
+                                MessageBoxButtons.OK,
+                                MessageBoxIcon.Warning);
                         }
+                    }
+                    else if (dr == DialogResult.Cancel)
+                    {
+                        e.Cancel = true;
                     }
                 }
             }
@@ -363,11 +352,6 @@ namespace PropertyManager.Forms
         {
             try
             {
-                // btn_AddNewSalesDate has DialogResult set to Cancel in the designer, so clicking
-                // it also closes this form when it is shown modally. The flag lets FormClosing
-                // swallow exactly that one close.
-                bln_OpenDialog = true;
-
                 SalesDateForm frm = new SalesDateForm();
                 frm.obj_County = this.obj_County;
                 frm.StartPosition = FormStartPosition.CenterScreen;

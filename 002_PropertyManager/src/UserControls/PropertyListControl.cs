@@ -942,6 +942,7 @@ namespace PropertyManager.UserControls
                             Property dr = (Property)dgRow.DataBoundItem;
                             if (dr.GUID == str_OldPropID)
                             {
+                                dg_PropertyList.ClearSelection();
                                 this.dg_PropertyList[int_ColIndex, dgRow.Index].Selected = true;
                                 break;
                             }
@@ -975,11 +976,8 @@ namespace PropertyManager.UserControls
                         // when bln_Loaded is true, and bln_Loaded is false at this point, so there
                         // is no recursive refresh.
                         ddl_County.Text = "All";
-                        
-                        // This assignment leaves bln_DateFilter false, so it has no effect on the
-                        // next refresh.
-                        bln_DateFilter = false;
                     }
+                    bln_DateFilter = false;
 
                     if (dg_PropertyList.SelectedCells.Count > 0)
                         Globals.frm_Main.txt_MapIndex.Text = (dg_PropertyList.SelectedCells[0].RowIndex + 1).ToString();
@@ -1058,6 +1056,7 @@ namespace PropertyManager.UserControls
             int_Index--;
             if (int_Index >= 0 && int_Index < this.dg_PropertyList.Rows.Count)
             {
+                dg_PropertyList.ClearSelection();
                 this.dg_PropertyList[0, int_Index].Selected = true;
                 str_PropID = ((Property)this.dg_PropertyList.Rows[int_Index].DataBoundItem).GUID;
             }
@@ -1192,15 +1191,16 @@ namespace PropertyManager.UserControls
         }
 
         /// <summary>
-        /// Restores the saved column order by column index. DisplayIndex is assigned one column at
-        /// a time, so the grid shifts other columns as each one is set.
+        /// Restores the saved column order in display-index order, so each assignment leaves the
+        /// positions already set in place.
         /// </summary>
         private void PropertyListControl_Load(object sender, EventArgs e)
         {
-            for (int x = 0; x < Globals.obj_PropertyList.ColumnDisplayIndecies.Count; x++)
+            for (int d = 0; d < Globals.obj_PropertyList.ColumnDisplayIndecies.Count; d++)
             {
-                if (dg_PropertyList.Columns.Count >= x + 1)
-                    dg_PropertyList.Columns[x].DisplayIndex = Globals.obj_PropertyList.ColumnDisplayIndecies[x];
+                int x = Globals.obj_PropertyList.ColumnDisplayIndecies.IndexOf(d);
+                if (x >= 0 && dg_PropertyList.Columns.Count >= x + 1)
+                    dg_PropertyList.Columns[x].DisplayIndex = d;
             }
         }
 
@@ -1302,11 +1302,9 @@ namespace PropertyManager.UserControls
                                     DirectoryInfo di = new DirectoryInfo(Settings.Default.PhotoDirectory);
                                     foreach (FileInfo fi in di.GetFiles())
                                     {
-                                        // Photos are matched by substring of the file name, so a
-                                        // map number that is contained in another property's map
-                                        // number also deletes that property's photos. Files that
-                                        // cannot be deleted are skipped silently.
-                                        if (fi.Name.Contains(selProp.MapNumber))
+                                        // Photos are matched as Property.HasPhoto matches them. Files
+                                        // that cannot be deleted are skipped silently.
+                                        if (fi.Name.Contains("-") && fi.Name.Substring(0, fi.Name.LastIndexOf("-")).Trim() == selProp.MapNumber.Trim())
                                             arr_Photos.Add(fi.FullName);
                                     }
 

@@ -88,7 +88,7 @@ namespace PropertyManager.Tests
         }
 
         [Fact]
-        public void NextMapShowsNextPropertyWithItsPhotosAndDocuments()
+        public void NextMapShowsNextPropertyWithItsFilesThenListReturns()
         {
             ThreeProperties();
             Property obj_Second = Globals.obj_PropertyList.Properties[1];
@@ -107,6 +107,29 @@ namespace PropertyManager.Tests
                 Assert.Equal("2", frm_Main.txt_MapIndex.Text);
                 Assert.Equal(1, Find(frm, "pnl_Photos").Controls.Count);
                 Assert.Equal(1, ((ListView)Find(frm, "lst_Documents")).Items.Count);
+
+                typeof(MainForm).GetMethod("btn_ShowPropertyList_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm_Main, new object[] { null, null });
+                Assert.Null(frm_Main.frm_PropertyDetails);
+                Assert.False(frm_Main.btn_ShowPropertyList.Enabled);
+            }
+            finally
+            {
+                TestHelper.Close(frm_Main);
+            }
+        }
+
+        [Fact]
+        public void MapIndexOpensPropertyAtThatIndex()
+        {
+            ThreeProperties();
+            MainForm frm_Main = TestHelper.StartMainForm();
+            try
+            {
+                frm_Main.OpenProperty(frm_Main.frm_List.obj_PropertyList.SelectFirstProperty());
+                frm_Main.txt_MapIndex.Text = "3";
+                typeof(MainForm).GetMethod("ChangeMapIndex", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm_Main, null);
+
+                Assert.Equal("3", frm_Main.frm_PropertyDetails.obj_CurrentProperty.MapNumber);
             }
             finally
             {

@@ -218,7 +218,10 @@ namespace PropertyManager.Forms
                 str_PropertyID = p.GUID;
                 bln_Changed = false;
                 LocalDataHelper.SavePropertyList(Globals.GetPropertyListFile());
+                // RefreshGrid rewrites the map index box, which ChangeMapIndex reads after saving.
+                string str_MapIndex = Globals.frm_Main.txt_MapIndex.Text;
                 Globals.frm_Main.frm_List.obj_PropertyList.RefreshGrid();
+                Globals.frm_Main.txt_MapIndex.Text = str_MapIndex;
                 return true;
             }
             catch (Exception ex)

@@ -40,8 +40,15 @@ namespace PropertyManager.Forms
 
         private void Field_Changed(object sender, EventArgs e)
         {
-            if (!bln_Loading)
-                bln_Changed = true;
+            try
+            {
+                if (!bln_Loading)
+                    bln_Changed = true;
+            }
+            catch (Exception ex)
+            {
+                Globals.ThrowError(ex, MethodBase.GetCurrentMethod().Name);
+            }
         }
 
         private void PropertyDetailForm_Load(object sender, EventArgs e)

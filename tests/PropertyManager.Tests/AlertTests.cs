@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using PropertyManager.Forms;
@@ -14,34 +15,14 @@ namespace PropertyManager.Tests
         static readonly Type MessageBoxForm = typeof(Form).Assembly.GetType("System.Windows.Forms.MessageBox+MessageBoxForm");
 
         /// <summary>
-        /// Runs Act once on the first open modal window of type T; Done disposes that window, which
-        /// also frees the message boxes it owns (finalized under Mono they crash the run).
+        /// Stops a TestHelper.OnModal timer and disposes the windows it drove, which also frees the
+        /// message boxes they own (finalized under Mono they crash the run).
         /// </summary>
-        static Timer Drive<T>(Action<T> Act) where T : Form
-        {
-            Timer tmr = new Timer();
-            tmr.Interval = 50;
-            tmr.Tick += delegate
-            {
-                foreach (Form frm in Application.OpenForms)
-                {
-                    if (frm is T && frm.Visible && frm.Modal)
-                    {
-                        tmr.Stop();
-                        tmr.Tag = frm;
-                        Act((T)frm);
-                        break;
-                    }
-                }
-            };
-            tmr.Start();
-            return tmr;
-        }
-
         static void Done(Timer tmr_Drive)
         {
             tmr_Drive.Stop();
-            ((Form)tmr_Drive.Tag).Dispose();
+            foreach (Form frm in (List<Form>)tmr_Drive.Tag)
+                frm.Dispose();
         }
 
         static Alert AddAlert(string Title, DateTime Deadline)
@@ -96,7 +77,7 @@ namespace PropertyManager.Tests
                 AlarmForm frm_Alarm = frm_Main.frm_AlarmList;
                 int int_AlertsAfterNoTitle = -1;
                 Timer tmr_Answer = TestHelper.Answer(MessageBoxForm, DialogResult.OK);
-                Timer tmr_Drive = Drive<AlarmDetailsForm>(frm =>
+                Timer tmr_Drive = TestHelper.OnModal<AlarmDetailsForm>(frm =>
                 {
                     frm.btn_Save.PerformClick();
                     int_AlertsAfterNoTitle = Globals.obj_PropertyList.Alerts.Count;
@@ -133,7 +114,7 @@ namespace PropertyManager.Tests
                 frm_Main.ToggleAlarmList(true, false);
                 AlarmForm frm_Alarm = frm_Main.frm_AlarmList;
 
-                Timer tmr_Drive = Drive<AlarmDetailsForm>(frm =>
+                Timer tmr_Drive = TestHelper.OnModal<AlarmDetailsForm>(frm =>
                 {
                     frm.txt_Title.Text = "Mail the check";
                     frm.txt_Description.Text = "Certified";
@@ -145,7 +126,7 @@ namespace PropertyManager.Tests
                 LocalDataHelper.LoadPropertyList(Globals.GetPropertyListFile());
                 Assert.Equal("Certified", Globals.obj_PropertyList.Alerts[0].Description);
 
-                tmr_Drive = Drive<AlarmDetailsForm>(frm => frm.btn_Delete.PerformClick());
+                tmr_Drive = TestHelper.OnModal<AlarmDetailsForm>(frm => frm.btn_Delete.PerformClick());
                 DoubleClickFirstAlert(frm_Alarm);
                 Done(tmr_Drive);
                 Assert.Equal(0, frm_Alarm.obj_AlertList.dg_Alerts.Rows.Count);

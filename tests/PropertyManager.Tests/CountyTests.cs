@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Windows.Forms;
 using PropertyManager.Forms;
 using PropertyManager.Objects;
@@ -12,67 +11,24 @@ namespace PropertyManager.Tests
     public class CountyTests
     {
         /// <summary>
-        /// Until the returned timer is stopped, runs Act once on each open modal window of type T.
-        /// </summary>
-        static Timer OnModal<T>(Action<T> Act) where T : Form
-        {
-            List<Form> arr_Done = new List<Form>();
-            Timer tmr = new Timer();
-            tmr.Interval = 50;
-            tmr.Tick += delegate
-            {
-                foreach (Form frm in Application.OpenForms)
-                {
-                    if (frm is T && frm.Visible && frm.Modal && !arr_Done.Contains(frm))
-                    {
-                        arr_Done.Add(frm);
-                        Act((T)frm);
-                        break;
-                    }
-                }
-            };
-            tmr.Start();
-            return tmr;
-        }
-
-        static Control Find(Control ctl, string Name)
-        {
-            return ctl.Controls.Find(Name, true)[0];
-        }
-
-        /// <summary>
         /// Fills in the county form the user opens next: name, state, one sale date through Add
         /// New, then Save.
         /// </summary>
         static Timer[] FillNewCounty(string Name, DateTime SaleDate)
         {
-            Timer tmr_Date = OnModal<SalesDateForm>(delegate (SalesDateForm frm)
+            Timer tmr_Date = TestHelper.OnModal<SalesDateForm>(delegate (SalesDateForm frm)
             {
-                ((DateTimePicker)Find(frm, "dtp_CurrentSalesDate")).Value = SaleDate;
+                TestHelper.Find<DateTimePicker>(frm, "dtp_CurrentSalesDate").Value = SaleDate;
                 frm.AcceptButton.PerformClick();
             });
-            Timer tmr_County = OnModal<CountyDetailsForm>(delegate (CountyDetailsForm frm)
+            Timer tmr_County = TestHelper.OnModal<CountyDetailsForm>(delegate (CountyDetailsForm frm)
             {
-                Find(frm, "txt_CountyName").Text = Name;
-                Find(frm, "ddl_OfficeState").Text = "Florida";
-                ((Button)Find(frm, "btn_AddNewSalesDate")).PerformClick();
-                ((Button)Find(frm, "btn_Save")).PerformClick();
+                TestHelper.Find<Control>(frm, "txt_CountyName").Text = Name;
+                TestHelper.Find<Control>(frm, "ddl_OfficeState").Text = "Florida";
+                TestHelper.Find<Button>(frm, "btn_AddNewSalesDate").PerformClick();
+                TestHelper.Find<Button>(frm, "btn_Save").PerformClick();
             });
             return new Timer[] { tmr_Date, tmr_County };
-        }
-
-        // Mono's ToolStripItemCollection.Find does not look into drop-down items.
-        static ToolStripMenuItem MenuItem(ToolStripItemCollection Items, string Name)
-        {
-            foreach (ToolStripItem obj_Item in Items)
-            {
-                ToolStripMenuItem mnu_Item = obj_Item as ToolStripMenuItem;
-                if (mnu_Item == null) continue;
-                if (mnu_Item.Name == Name) return mnu_Item;
-                ToolStripMenuItem mnu_Found = MenuItem(mnu_Item.DropDownItems, Name);
-                if (mnu_Found != null) return mnu_Found;
-            }
-            return null;
         }
 
         static bool CountyFilterHas(MainForm frm_Main, string Name)
@@ -90,11 +46,11 @@ namespace PropertyManager.Tests
             // MainForm loads the saved copy of the data.
             County obj_County = DatabaseHelper.GetCountyByID(str_ID);
             int int_Step = 0;
-            Timer tmr_Date = OnModal<SalesDateForm>(delegate (SalesDateForm frm)
+            Timer tmr_Date = TestHelper.OnModal<SalesDateForm>(delegate (SalesDateForm frm)
             {
-                ((DateTimePicker)Find(frm, "dtp_CurrentSalesDate")).Value = new DateTime(2027, 6, 1);
-                ((NullableDateTimePicker)Find(frm, "dtp_RedemptionDate")).Value = new DateTime(2029, 6, 1);
-                ((CheckBox)Find(frm, "chk_RedemptionDateDone")).Checked = true;
+                TestHelper.Find<DateTimePicker>(frm, "dtp_CurrentSalesDate").Value = new DateTime(2027, 6, 1);
+                TestHelper.Find<NullableDateTimePicker>(frm, "dtp_RedemptionDate").Value = new DateTime(2029, 6, 1);
+                TestHelper.Find<CheckBox>(frm, "chk_RedemptionDateDone").Checked = true;
                 frm.AcceptButton.PerformClick();
             });
             // Add New first; Save only on a later tick, so a close caused by Add New ends the dialog first.
@@ -105,8 +61,8 @@ namespace PropertyManager.Tests
             {
                 if (!frm_County.Visible || int_Step > 1) return;
                 int_Step++;
-                if (int_Step == 1) ((Button)Find(frm_County, "btn_AddNewSalesDate")).PerformClick();
-                else ((Button)Find(frm_County, "btn_Save")).PerformClick();
+                if (int_Step == 1) TestHelper.Find<Button>(frm_County, "btn_AddNewSalesDate").PerformClick();
+                else TestHelper.Find<Button>(frm_County, "btn_Save").PerformClick();
             };
             tmr_County.Start();
             try
@@ -120,7 +76,7 @@ namespace PropertyManager.Tests
                 Assert.Equal(new DateTime(2029, 6, 1), obj_Added.RedemptionDate);
                 Assert.True(obj_Added.RedemptionDateDone);
                 Assert.Equal(new DateTime(1900, 1, 1), obj_Added.PurchaseDate);
-                Assert.Equal(2, Find(frm_County, "pnl_SalesDates").Controls.Count);
+                Assert.Equal(2, TestHelper.Find<Control>(frm_County, "pnl_SalesDates").Controls.Count);
             }
             finally
             {
@@ -141,13 +97,13 @@ namespace PropertyManager.Tests
             County obj_County = DatabaseHelper.GetCountyByID(str_ID);
             SalesDate obj_Date = obj_County.SalesDates[0];
             object obj_Shown = null;
-            Timer tmr_Date = OnModal<SalesDateForm>(delegate (SalesDateForm frm)
+            Timer tmr_Date = TestHelper.OnModal<SalesDateForm>(delegate (SalesDateForm frm)
             {
-                NullableDateTimePicker dtp_Redemption = (NullableDateTimePicker)Find(frm, "dtp_RedemptionDate");
+                NullableDateTimePicker dtp_Redemption = TestHelper.Find<NullableDateTimePicker>(frm, "dtp_RedemptionDate");
                 obj_Shown = dtp_Redemption.Value;
-                ((DateTimePicker)Find(frm, "dtp_CurrentSalesDate")).Value = new DateTime(2027, 7, 1);
+                TestHelper.Find<DateTimePicker>(frm, "dtp_CurrentSalesDate").Value = new DateTime(2027, 7, 1);
                 dtp_Redemption.Value = null;
-                ((CheckBox)Find(frm, "chk_FileDeedDone")).Checked = true;
+                TestHelper.Find<CheckBox>(frm, "chk_FileDeedDone").Checked = true;
                 frm.AcceptButton.PerformClick();
             });
             CountyDetailsForm frm_County = new CountyDetailsForm();
@@ -156,8 +112,8 @@ namespace PropertyManager.Tests
                 frm_County.CountyID = obj_County.GUID;
                 frm_County.Show();
                 Application.DoEvents();
-                SalesDateItem uc_Item = (SalesDateItem)Find(frm_County, "pnl_SalesDates").Controls[0];
-                ((Button)Find(uc_Item, "btn_Edit")).PerformClick();
+                SalesDateItem uc_Item = (SalesDateItem)TestHelper.Find<Control>(frm_County, "pnl_SalesDates").Controls[0];
+                TestHelper.Find<Button>(uc_Item, "btn_Edit").PerformClick();
 
                 Assert.Equal(new DateTime(2029, 5, 1), obj_Shown);
                 Assert.Single(obj_County.SalesDates);
@@ -165,7 +121,7 @@ namespace PropertyManager.Tests
                 Assert.Equal(new DateTime(2027, 7, 1), obj_Date.CurrentSalesDate);
                 Assert.Equal(new DateTime(1900, 1, 1), obj_Date.RedemptionDate);
                 Assert.True(obj_Date.FileDeedDone);
-                Assert.Equal(new DateTime(2027, 7, 1).ToShortDateString(), Find(uc_Item, "lbl_SalesDate").Text);
+                Assert.Equal(new DateTime(2027, 7, 1).ToShortDateString(), TestHelper.Find<Control>(uc_Item, "lbl_SalesDate").Text);
             }
             finally
             {
@@ -188,15 +144,15 @@ namespace PropertyManager.Tests
                 frm_Main.ToggleCountyList(true);
                 Application.DoEvents();
                 CountyListForm frm_List = frm_Main.frm_CountyList;
-                ((Button)Find(frm_List, "btn_AddNew")).PerformClick();
+                TestHelper.Find<Button>(frm_List, "btn_AddNew").PerformClick();
 
-                DataGridView dg_Counties = (DataGridView)Find(frm_List, "dg_Counties");
+                DataGridView dg_Counties = TestHelper.Find<DataGridView>(frm_List, "dg_Counties");
                 Assert.Equal(2, dg_Counties.Rows.Count);
                 Assert.Equal("Collier, Florida", ((County)dg_Counties.Rows[1].DataBoundItem).CountyAndState);
                 Assert.True(CountyFilterHas(frm_Main, "Collier"));
 
                 frm_List.Close();
-                Assert.False(MenuItem(frm_Main.menuStrip1.Items, "countiesToolStripMenuItem").Checked);
+                Assert.False(TestHelper.MenuItem(frm_Main.menuStrip1.Items, "countiesToolStripMenuItem").Checked);
             }
             finally
             {
@@ -214,7 +170,7 @@ namespace PropertyManager.Tests
             Timer[] arr_Timers = FillNewCounty("Collier", new DateTime(2027, 8, 1));
             try
             {
-                MenuItem(frm_Main.menuStrip1.Items, "countyToolStripMenuItem").PerformClick();
+                TestHelper.MenuItem(frm_Main.menuStrip1.Items, "countyToolStripMenuItem").PerformClick();
 
                 County obj_Collier = DatabaseHelper.GetCountyByName("Collier");
                 Assert.NotNull(obj_Collier);

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
@@ -50,24 +49,19 @@ namespace PropertyManager.Tests
             return str_File;
         }
 
-        private static T Get<T>(ImportFileForm frm, string Name)
-        {
-            return (T)typeof(ImportFileForm).GetField(Name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
-        }
-
         // Picks the file and county, loads, and imports, as a user of Tools > Import would
         private static void ImportThroughForm(string FileName, string County, DialogResult OverrideAnswer)
         {
             ImportFileForm frm_Import = new ImportFileForm();
             frm_Import.Show();
             Application.DoEvents();
-            Get<TextBox>(frm_Import, "txt_FileName").Text = FileName;
-            Get<ComboBox>(frm_Import, "ddl_County").SelectedItem = County;
-            Get<Button>(frm_Import, "btn_Load").PerformClick();
-            Assert.True(Get<DataGridView>(frm_Import, "dg_Properties").Rows.Count > 0);
+            TestHelper.Member<TextBox>(frm_Import, "txt_FileName").Text = FileName;
+            TestHelper.Member<ComboBox>(frm_Import, "ddl_County").SelectedItem = County;
+            TestHelper.Member<Button>(frm_Import, "btn_Load").PerformClick();
+            Assert.True(TestHelper.Member<DataGridView>(frm_Import, "dg_Properties").Rows.Count > 0);
 
             Timer tmr = TestHelper.Answer<PropertyOverrideForm>(OverrideAnswer);
-            Get<Button>(frm_Import, "btn_Import").PerformClick();
+            TestHelper.Member<Button>(frm_Import, "btn_Import").PerformClick();
             tmr.Stop();
             frm_Import.Close();
             frm_Import.Dispose();
@@ -174,11 +168,11 @@ namespace PropertyManager.Tests
             ImportFileForm frm_Import = new ImportFileForm();
             frm_Import.Show();
             Application.DoEvents();
-            Get<TextBox>(frm_Import, "txt_FileName").Text = str_File;
+            TestHelper.Member<TextBox>(frm_Import, "txt_FileName").Text = str_File;
             Timer tmr = TestHelper.Answer(typeof(Form), DialogResult.OK);
-            Get<Button>(frm_Import, "btn_Load").PerformClick();
+            TestHelper.Member<Button>(frm_Import, "btn_Load").PerformClick();
             tmr.Stop();
-            Assert.False(Get<Button>(frm_Import, "btn_Import").Enabled);
+            Assert.False(TestHelper.Member<Button>(frm_Import, "btn_Import").Enabled);
             Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is LoadDataProgressForm);
             frm_Import.Close();
             frm_Import.Dispose();

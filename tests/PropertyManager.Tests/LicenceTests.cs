@@ -72,21 +72,11 @@ namespace PropertyManager.Tests
                 TestHelper.AddProperty(obj_County, "12-3" + i);
             MainForm frm_Main = TestHelper.StartMainForm();
             List<Type> lst_Shown = new List<Type>();
-            Timer tmr = new Timer();
-            tmr.Interval = 50;
-            tmr.Tick += delegate
+            Timer tmr = TestHelper.OnModal<Form>(delegate (Form frm)
             {
-                foreach (Form frm in Application.OpenForms)
-                {
-                    if (frm.Visible && frm.Modal)
-                    {
-                        lst_Shown.Add(frm.GetType());
-                        frm.DialogResult = DialogResult.Cancel;
-                        break;
-                    }
-                }
-            };
-            tmr.Start();
+                lst_Shown.Add(frm.GetType());
+                frm.DialogResult = DialogResult.Cancel;
+            });
             try
             {
                 frm_Main.OpenProperty("");

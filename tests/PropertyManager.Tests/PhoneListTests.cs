@@ -8,11 +8,6 @@ namespace PropertyManager.Tests
 {
     public class PhoneListTests
     {
-        private static T Find<T>(Form frm, string Name) where T : Control
-        {
-            return (T)frm.Controls.Find(Name, true)[0];
-        }
-
         private static PhoneEntry AddContact(string LastName, string Company)
         {
             PhoneEntry obj_Contact = new PhoneEntry();
@@ -34,8 +29,8 @@ namespace PropertyManager.Tests
             Application.DoEvents();
             try
             {
-                Find<TextBox>(frm_PhoneList, "txt_Search").Text = "COLLIER";
-                DataGridView dg_PhoneList = Find<DataGridView>(frm_PhoneList, "dg_PhoneList");
+                TestHelper.Find<TextBox>(frm_PhoneList, "txt_Search").Text = "COLLIER";
+                DataGridView dg_PhoneList = TestHelper.Find<DataGridView>(frm_PhoneList, "dg_PhoneList");
                 Assert.Equal(1, dg_PhoneList.Rows.Count);
                 Assert.Equal("Jones", ((PhoneEntry)dg_PhoneList.Rows[0].DataBoundItem).LastName);
             }
@@ -57,20 +52,20 @@ namespace PropertyManager.Tests
             Application.DoEvents();
             try
             {
-                DataGridView dg_PhoneList = Find<DataGridView>(frm_PhoneList, "dg_PhoneList");
-                Find<Button>(frm_PhoneList, "btn_New").PerformClick();
-                Find<TextBox>(frm_PhoneList, "txt_LastName").Text = "Smith";
-                Find<TextBox>(frm_PhoneList, "txt_Phone").Text = "555 000 1111";
-                Find<Button>(frm_PhoneList, "btn_Save").PerformClick();
+                DataGridView dg_PhoneList = TestHelper.Find<DataGridView>(frm_PhoneList, "dg_PhoneList");
+                TestHelper.Find<Button>(frm_PhoneList, "btn_New").PerformClick();
+                TestHelper.Find<TextBox>(frm_PhoneList, "txt_LastName").Text = "Smith";
+                TestHelper.Find<TextBox>(frm_PhoneList, "txt_Phone").Text = "555 000 1111";
+                TestHelper.Find<Button>(frm_PhoneList, "btn_Save").PerformClick();
                 Assert.Equal(2, dg_PhoneList.Rows.Count);
 
-                Find<TextBox>(frm_PhoneList, "txt_Search").Text = "smith";
-                Find<TextBox>(frm_PhoneList, "txt_Phone").Text = "(555) 123-4567";
-                Find<Button>(frm_PhoneList, "btn_Save").PerformClick();
+                TestHelper.Find<TextBox>(frm_PhoneList, "txt_Search").Text = "smith";
+                TestHelper.Find<TextBox>(frm_PhoneList, "txt_Phone").Text = "(555) 123-4567";
+                TestHelper.Find<Button>(frm_PhoneList, "btn_Save").PerformClick();
 
-                Find<TextBox>(frm_PhoneList, "txt_Search").Text = "jones";
-                Find<Button>(frm_PhoneList, "btn_Delete").PerformClick();
-                Find<TextBox>(frm_PhoneList, "txt_Search").Text = "";
+                TestHelper.Find<TextBox>(frm_PhoneList, "txt_Search").Text = "jones";
+                TestHelper.Find<Button>(frm_PhoneList, "btn_Delete").PerformClick();
+                TestHelper.Find<TextBox>(frm_PhoneList, "txt_Search").Text = "";
                 Assert.Equal(1, dg_PhoneList.Rows.Count);
                 Assert.Equal("(555) 123-4567", dg_PhoneList.Rows[0].Cells["col_Phone"].FormattedValue);
             }

@@ -15,16 +15,6 @@ namespace PropertyManager.Tests
 {
     public class PropertyDetailTests
     {
-        static object Member(object obj, string Name)
-        {
-            return obj.GetType().GetField(Name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(obj);
-        }
-
-        static Control Find(Form frm, string Name)
-        {
-            return frm.Controls.Find(Name, true)[0];
-        }
-
         static County ThreeProperties()
         {
             TestHelper.NewDataFolder();
@@ -45,8 +35,8 @@ namespace PropertyManager.Tests
                 frm_Main.OpenProperty("");
                 PropertyDetailForm frm = frm_Main.frm_PropertyDetails;
                 frm.txt_MapNumber.Text = "12-34";
-                Find(frm, "txt_Bought").Text = "1500";
-                Find(frm, "ddl_RedeemedType").Text = "Redeemed";
+                TestHelper.Find<Control>(frm, "txt_Bought").Text = "1500";
+                TestHelper.Find<Control>(frm, "ddl_RedeemedType").Text = "Redeemed";
 
                 Assert.True(frm.SaveProperty());
 
@@ -99,14 +89,14 @@ namespace PropertyManager.Tests
             try
             {
                 frm_Main.OpenProperty(frm_Main.frm_List.obj_PropertyList.SelectFirstProperty());
-                ((ToolStripButton)Member(frm_Main, "btn_NextMap")).PerformClick();
+                TestHelper.Member<ToolStripButton>(frm_Main, "btn_NextMap").PerformClick();
 
                 PropertyDetailForm frm = frm_Main.frm_PropertyDetails;
                 Assert.Equal("2", frm.obj_CurrentProperty.MapNumber);
                 Assert.Equal("2", frm.txt_MapNumber.Text);
                 Assert.Equal("2", frm_Main.txt_MapIndex.Text);
-                Assert.Equal(1, Find(frm, "pnl_Photos").Controls.Count);
-                Assert.Equal(1, ((ListView)Find(frm, "lst_Documents")).Items.Count);
+                Assert.Equal(1, TestHelper.Find<Control>(frm, "pnl_Photos").Controls.Count);
+                Assert.Equal(1, TestHelper.Find<ListView>(frm, "lst_Documents").Items.Count);
 
                 typeof(MainForm).GetMethod("btn_ShowPropertyList_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm_Main, new object[] { null, null });
                 Assert.Null(frm_Main.frm_PropertyDetails);
@@ -197,7 +187,7 @@ namespace PropertyManager.Tests
             try
             {
                 PropertyListControl ctl = frm_Main.frm_List.obj_PropertyList;
-                ToolStripComboBox ddl_County = (ToolStripComboBox)Member(ctl, "ddl_County");
+                ToolStripComboBox ddl_County = TestHelper.Member<ToolStripComboBox>(ctl, "ddl_County");
                 ddl_County.SelectedItem = "Lee";
                 TestHelper.AddCounty("Collier", new DateTime(2027, 6, 1));
                 ctl.RefreshGrid();

@@ -38,11 +38,6 @@ namespace PropertyManager.Tests
             return frm_Main.frm_List.obj_PropertyList.dg_PropertyList.Rows.Count;
         }
 
-        private static T Find<T>(Control ctl_Parent, string Name) where T : Control
-        {
-            return (T)ctl_Parent.Controls.Find(Name, true)[0];
-        }
-
         private static void Pump()
         {
             for (int i = 0; i < 5; i++)
@@ -50,34 +45,11 @@ namespace PropertyManager.Tests
         }
 
         /// <summary>
-        /// Once, when a modal window of type T shows, runs Act on it (as the user would, then OK).
-        /// </summary>
-        private static Timer ActOn<T>(Action<T> Act) where T : Form
-        {
-            Timer tmr = new Timer();
-            tmr.Interval = 100;
-            tmr.Tick += delegate
-            {
-                foreach (Form frm in Application.OpenForms)
-                {
-                    if (frm is T && frm.Visible && frm.Modal)
-                    {
-                        tmr.Stop();
-                        Act((T)frm);
-                        return;
-                    }
-                }
-            };
-            tmr.Start();
-            return tmr;
-        }
-
-        /// <summary>
         /// Answers Mono's open/save file dialog: types FileName and clicks Save or Open.
         /// </summary>
         private static Timer AnswerFileDialog(string FileName)
         {
-            return ActOn<Form>(delegate (Form frm)
+            return TestHelper.OnModal<Form>(delegate (Form frm)
             {
                 Button btn_Accept = null;
                 foreach (Control ctl in frm.Controls)
@@ -89,26 +61,6 @@ namespace PropertyManager.Tests
                 }
                 btn_Accept.PerformClick();
             });
-        }
-
-        private static void ClickMenu(MainForm frm_Main, string Text)
-        {
-            Queue<ToolStripItem> arr_Items = new Queue<ToolStripItem>();
-            foreach (ToolStripItem itm in frm_Main.menuStrip1.Items)
-                arr_Items.Enqueue(itm);
-            while (arr_Items.Count > 0)
-            {
-                ToolStripItem itm = arr_Items.Dequeue();
-                if (itm.Text == Text)
-                {
-                    itm.PerformClick();
-                    return;
-                }
-                if (itm is ToolStripMenuItem)
-                    foreach (ToolStripItem itm_Child in ((ToolStripMenuItem)itm).DropDownItems)
-                        arr_Items.Enqueue(itm_Child);
-            }
-            throw new ArgumentException(Text);
         }
 
         private static void SetChecked(CheckedListBox lst, string Item, bool Checked)
@@ -128,8 +80,8 @@ namespace PropertyManager.Tests
             frm_Preview.Show();
             Pump();
             // Refresh Preview resets the paging counters; the pages are then drawn here
-            Find<ToolStrip>(frm_Preview, "toolStrip1").Items["toolStripButton1"].PerformClick();
-            PrintDocument doc = Find<PrintPreviewControl>(frm_Preview, "printPreviewControl1").Document;
+            TestHelper.Find<ToolStrip>(frm_Preview, "toolStrip1").Items["toolStripButton1"].PerformClick();
+            PrintDocument doc = TestHelper.Find<PrintPreviewControl>(frm_Preview, "printPreviewControl1").Document;
             PreviewPrintController ctl_Preview = new PreviewPrintController();
             doc.PrintController = ctl_Preview;
             doc.Print();
@@ -225,12 +177,12 @@ namespace PropertyManager.Tests
                 frm_Columns.ListType = "List";
                 frm_Columns.Show();
                 Pump();
-                CheckedListBox lst_Columns = Find<CheckedListBox>(frm_Columns, "lst_Columns");
+                CheckedListBox lst_Columns = TestHelper.Find<CheckedListBox>(frm_Columns, "lst_Columns");
                 Assert.False(lst_Columns.Items.Contains("Notes"));
                 Assert.False(lst_Columns.Items.Contains(""));
                 SetChecked(lst_Columns, "Owner", false);
                 SetChecked(lst_Columns, "Acres", true);
-                Find<Button>(frm_Columns, "btn_OK").PerformClick();
+                TestHelper.Find<Button>(frm_Columns, "btn_OK").PerformClick();
                 Assert.Equal(DialogResult.OK, frm_Columns.DialogResult);
                 frm_Main.frm_List.obj_PropertyList.RefreshGrid();
 
@@ -258,14 +210,14 @@ namespace PropertyManager.Tests
                 frm_Preview.dg_Properties = dg;
                 frm_Preview.Show();
                 Pump();
-                Timer tmr = ActOn<ColumnChooserForm>(delegate (ColumnChooserForm frm)
+                Timer tmr = TestHelper.OnModal<ColumnChooserForm>(delegate (ColumnChooserForm frm)
                 {
-                    CheckedListBox lst_Columns = Find<CheckedListBox>(frm, "lst_Columns");
+                    CheckedListBox lst_Columns = TestHelper.Find<CheckedListBox>(frm, "lst_Columns");
                     SetChecked(lst_Columns, "Total Value", false);
                     SetChecked(lst_Columns, "Owner", true);
-                    Find<Button>(frm, "btn_OK").PerformClick();
+                    TestHelper.Find<Button>(frm, "btn_OK").PerformClick();
                 });
-                Find<ToolStrip>(frm_Preview, "toolStrip1").Items["btn_ChooseColumns"].PerformClick();
+                TestHelper.Find<ToolStrip>(frm_Preview, "toolStrip1").Items["btn_ChooseColumns"].PerformClick();
                 tmr.Stop();
                 Pump();
 
@@ -368,7 +320,7 @@ namespace PropertyManager.Tests
             try
             {
                 Timer tmr = AnswerFileDialog(str_File);
-                ClickMenu(frm_Main, "Export Data...");
+                TestHelper.MenuItem(frm_Main.menuStrip1.Items, "exportDataToolStripMenuItem").PerformClick();
                 tmr.Stop();
             }
             finally
@@ -394,18 +346,18 @@ namespace PropertyManager.Tests
             try
             {
                 Timer tmr = AnswerFileDialog(str_Backup);
-                ClickMenu(frm_Main, "Backup Project");
+                TestHelper.MenuItem(frm_Main.menuStrip1.Items, "backupProjectToolStripMenuItem").PerformClick();
                 tmr.Stop();
                 Assert.True(File.Exists(str_Backup));
 
                 Globals.obj_PropertyList.Properties.RemoveAt(0);
-                ClickMenu(frm_Main, "Save Project");
+                TestHelper.MenuItem(frm_Main.menuStrip1.Items, "saveProjectToolStripMenuItem").PerformClick();
                 Assert.DoesNotContain("12-34", File.ReadAllText(Globals.GetPropertyListFile()));
                 frm_Main.frm_List.obj_PropertyList.RefreshGrid();
                 Assert.Equal(2, GridRows(frm_Main));
 
                 tmr = AnswerFileDialog(str_Backup);
-                ClickMenu(frm_Main, "Restore Project");
+                TestHelper.MenuItem(frm_Main.menuStrip1.Items, "restoreProjectToolStripMenuItem").PerformClick();
                 tmr.Stop();
                 Assert.Equal(3, GridRows(frm_Main));
                 Assert.Equal("12-34", Globals.obj_PropertyList.Properties[0].MapNumber);
@@ -426,7 +378,7 @@ namespace PropertyManager.Tests
             Pump();
             SetOptions(frm_Purge);
             Timer tmr = TestHelper.Answer(typeof(Form), DialogResult.Yes);
-            Find<Button>(frm_Purge, "btn_Purge").PerformClick();
+            TestHelper.Find<Button>(frm_Purge, "btn_Purge").PerformClick();
             tmr.Stop();
             Assert.Equal(DialogResult.OK, frm_Purge.DialogResult);
             frm_Purge.Dispose();
@@ -443,9 +395,9 @@ namespace PropertyManager.Tests
             TestHelper.AddProperty(Globals.obj_PropertyList.Counties[0], "12-36");
             List<string> arr_Kept = Purge(delegate (PurgeDataForm frm)
             {
-                Find<CheckBox>(frm, "chk_Interest").Checked = false;
-                Find<CheckBox>(frm, "chk_County").Checked = true;
-                SetChecked(Find<CheckedListBox>(frm, "lst_Counties"), "Polk", true);
+                TestHelper.Find<CheckBox>(frm, "chk_Interest").Checked = false;
+                TestHelper.Find<CheckBox>(frm, "chk_County").Checked = true;
+                SetChecked(TestHelper.Find<CheckedListBox>(frm, "lst_Counties"), "Polk", true);
             });
             Assert.Equal(new[] { "12-34", "77-01" }, arr_Kept);
         }
@@ -459,7 +411,7 @@ namespace PropertyManager.Tests
             TestHelper.AddProperty(obj_Lee, "12-37").Interested = "Yes, limited interest";
             List<string> arr_Kept = Purge(delegate (PurgeDataForm frm)
             {
-                Find<CheckBox>(frm, "chk_Bought").Checked = false;
+                TestHelper.Find<CheckBox>(frm, "chk_Bought").Checked = false;
             });
             Assert.Equal(new[] { "12-34", "12-36", "12-37" }, arr_Kept);
         }

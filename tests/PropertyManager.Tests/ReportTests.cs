@@ -12,11 +12,6 @@ namespace PropertyManager.Tests
 {
     public class ReportTests
     {
-        private static T Find<T>(Form frm, string Name) where T : Control
-        {
-            return (T)frm.Controls.Find(Name, true)[0];
-        }
-
         private static void AddData()
         {
             TestHelper.NewDataFolder();
@@ -49,7 +44,7 @@ namespace PropertyManager.Tests
         private static string Rows(ReportsForm frm_Report)
         {
             List<string> arr_Parcels = new List<string>();
-            foreach (DataGridViewRow dgvr in Find<DataGridView>(frm_Report, "dg_Report").Rows)
+            foreach (DataGridViewRow dgvr in TestHelper.Find<DataGridView>(frm_Report, "dg_Report").Rows)
                 arr_Parcels.Add(((ReportItem)dgvr.DataBoundItem).ParcelNumber);
             return string.Join(",", arr_Parcels);
         }
@@ -65,12 +60,12 @@ namespace PropertyManager.Tests
             ReportsForm frm_Report = OpenReport(ReportType);
             try
             {
-                Find<Button>(frm_Report, "btn_Run").PerformClick();
+                TestHelper.Find<Button>(frm_Report, "btn_Run").PerformClick();
                 Assert.Equal(ReportType + " Report", frm_Report.Text);
                 Assert.Equal(Parcels, Rows(frm_Report));
-                Assert.Equal("Bought: " + Bought, Find<Label>(frm_Report, "lbl_BoughtTotal").Text);
-                Assert.Equal("Redeemed: " + Redeemed, Find<Label>(frm_Report, "lbl_RedeemedTotal").Text);
-                Assert.Equal("Net Profit: " + NetProfit, Find<Label>(frm_Report, "lbl_NetProfitTotal").Text);
+                Assert.Equal("Bought: " + Bought, TestHelper.Find<Label>(frm_Report, "lbl_BoughtTotal").Text);
+                Assert.Equal("Redeemed: " + Redeemed, TestHelper.Find<Label>(frm_Report, "lbl_RedeemedTotal").Text);
+                Assert.Equal("Net Profit: " + NetProfit, TestHelper.Find<Label>(frm_Report, "lbl_NetProfitTotal").Text);
             }
             finally
             {
@@ -86,18 +81,18 @@ namespace PropertyManager.Tests
             ReportsForm frm_Report = OpenReport("All Properties");
             try
             {
-                Find<ComboBox>(frm_Report, "ddl_County").SelectedItem = "Collier";
-                Find<Button>(frm_Report, "btn_Run").PerformClick();
+                TestHelper.Find<ComboBox>(frm_Report, "ddl_County").SelectedItem = "Collier";
+                TestHelper.Find<Button>(frm_Report, "btn_Run").PerformClick();
                 Assert.Equal("B-1,B-2", Rows(frm_Report));
 
-                Find<ComboBox>(frm_Report, "ddl_County").SelectedItem = "All";
-                DateTimePicker dtp_StartDate = Find<DateTimePicker>(frm_Report, "dtp_StartDate");
-                DateTimePicker dtp_EndDate = Find<DateTimePicker>(frm_Report, "dtp_EndDate");
+                TestHelper.Find<ComboBox>(frm_Report, "ddl_County").SelectedItem = "All";
+                DateTimePicker dtp_StartDate = TestHelper.Find<DateTimePicker>(frm_Report, "dtp_StartDate");
+                DateTimePicker dtp_EndDate = TestHelper.Find<DateTimePicker>(frm_Report, "dtp_EndDate");
                 dtp_StartDate.Value = new DateTime(2027, 5, 1);
                 dtp_StartDate.Checked = true;
                 dtp_EndDate.Value = new DateTime(2027, 5, 1);
                 dtp_EndDate.Checked = true;
-                Find<Button>(frm_Report, "btn_Run").PerformClick();
+                TestHelper.Find<Button>(frm_Report, "btn_Run").PerformClick();
                 Assert.Equal("A-1,A-2", Rows(frm_Report));
             }
             finally
@@ -114,37 +109,25 @@ namespace PropertyManager.Tests
             ReportsForm frm_Report = OpenReport("Redeemed");
             Bitmap bmp_Page = new Bitmap(2000, 100);
             string str_PrintType = null;
-            Timer tmr = new Timer();
-            tmr.Interval = 50;
-            tmr.Tick += delegate
+            Timer tmr = TestHelper.OnModal<PrintPreviewForm>(delegate (PrintPreviewForm frm_Preview)
             {
-                foreach (Form frm in Application.OpenForms)
+                str_PrintType = frm_Preview.PrintType;
+                typeof(PrintPreviewForm).GetField("int_CurrentRow", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frm_Preview, 0);
+                using (Graphics g = Graphics.FromImage(bmp_Page))
                 {
-                    PrintPreviewForm frm_Preview = frm as PrintPreviewForm;
-                    if (frm_Preview != null && frm_Preview.Visible && frm_Preview.Modal)
-                    {
-                        tmr.Stop();
-                        str_PrintType = frm_Preview.PrintType;
-                        typeof(PrintPreviewForm).GetField("int_CurrentRow", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frm_Preview, 0);
-                        using (Graphics g = Graphics.FromImage(bmp_Page))
-                        {
-                            g.Clear(Color.White);
-                            PrintPageEventArgs e = new PrintPageEventArgs(g, new Rectangle(0, 0, 2000, 100), new Rectangle(0, 0, 2000, 100), null);
-                            typeof(PrintPreviewForm).GetMethod("PrintReport", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm_Preview, new object[] { e });
-                        }
-                        frm_Preview.DialogResult = DialogResult.Cancel;
-                        break;
-                    }
+                    g.Clear(Color.White);
+                    PrintPageEventArgs e = new PrintPageEventArgs(g, new Rectangle(0, 0, 2000, 100), new Rectangle(0, 0, 2000, 100), null);
+                    typeof(PrintPreviewForm).GetMethod("PrintReport", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm_Preview, new object[] { e });
                 }
-            };
-            tmr.Start();
+                frm_Preview.DialogResult = DialogResult.Cancel;
+            });
             try
             {
-                Find<Button>(frm_Report, "btn_Print").PerformClick();
+                TestHelper.Find<Button>(frm_Report, "btn_Print").PerformClick();
                 tmr.Stop();
                 Assert.Equal("Redeemed Report", str_PrintType);
 
-                DataGridView dg_Report = Find<DataGridView>(frm_Report, "dg_Report");
+                DataGridView dg_Report = TestHelper.Find<DataGridView>(frm_Report, "dg_Report");
                 int int_Left = 0;
                 foreach (DataGridViewColumn dgvc in dg_Report.Columns)
                 {

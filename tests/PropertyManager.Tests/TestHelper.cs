@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using PropertyManager;
 using PropertyManager.Objects;
@@ -76,6 +78,57 @@ namespace PropertyManager.Tests
             };
             tmr.Start();
             return tmr;
+        }
+
+        /// <summary>
+        /// Until the returned timer is stopped, runs Act once on each new open modal window of type T;
+        /// the timer's Tag lists the windows acted on.
+        /// </summary>
+        public static Timer OnModal<T>(Action<T> Act) where T : Form
+        {
+            List<Form> arr_Done = new List<Form>();
+            Timer tmr = new Timer();
+            tmr.Interval = 50;
+            tmr.Tag = arr_Done;
+            tmr.Tick += delegate
+            {
+                foreach (Form frm in Application.OpenForms)
+                {
+                    if (frm is T && frm.Visible && frm.Modal && !arr_Done.Contains(frm))
+                    {
+                        arr_Done.Add(frm);
+                        Act((T)frm);
+                        break;
+                    }
+                }
+            };
+            tmr.Start();
+            return tmr;
+        }
+
+        public static T Find<T>(Control ctl_Parent, string Name) where T : Control
+        {
+            return (T)ctl_Parent.Controls.Find(Name, true)[0];
+        }
+
+        // The private field Name of obj
+        public static T Member<T>(object obj, string Name)
+        {
+            return (T)obj.GetType().GetField(Name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(obj);
+        }
+
+        // Mono's ToolStripItemCollection.Find does not look into drop-down items.
+        public static ToolStripMenuItem MenuItem(ToolStripItemCollection Items, string Name)
+        {
+            foreach (ToolStripItem obj_Item in Items)
+            {
+                ToolStripMenuItem mnu_Item = obj_Item as ToolStripMenuItem;
+                if (mnu_Item == null) continue;
+                if (mnu_Item.Name == Name) return mnu_Item;
+                ToolStripMenuItem mnu_Found = MenuItem(mnu_Item.DropDownItems, Name);
+                if (mnu_Found != null) return mnu_Found;
+            }
+            return null;
         }
 
         /// <summary>

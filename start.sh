@@ -8,6 +8,7 @@ smtp=$!
 python3 -m http.server 8765 --bind 127.0.0.1 --directory stubs/updates >/dev/null 2>&1 &
 web=$!
 trap 'kill $smtp $web 2>/dev/null' EXIT
-export MONO_IOMAP=all
+# The program is written for US dollars and dates
+export MONO_IOMAP=all LANG=en_US.UTF-8
 exe=002_PropertyManager/bin/Debug/net48/PropertyManager.exe
 if [ -n "$DISPLAY" ]; then mono "$exe"; else xvfb-run -a mono "$exe"; fi

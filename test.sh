@@ -9,7 +9,7 @@ runner="${packages%/}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 home=$(mktemp -d)
 mkdir -p "$home/.local/share"
 set +e
-HOME="$home" MONO_IOMAP=all timeout 1500 xvfb-run -a mono "$runner" "$out/PropertyManager.Tests.dll" -parallel none -noappdomain -xml "$home/results.xml" 2>&1 | tee "$home/output.txt"
+HOME="$home" MONO_IOMAP=all LANG=en_US.UTF-8 timeout 1500 xvfb-run -a mono "$runner" "$out/PropertyManager.Tests.dll" -parallel none -noappdomain -xml "$home/results.xml" 2>&1 | tee "$home/output.txt"
 rc=${PIPESTATUS[0]}
 set -e
 count() { grep -o '<assembly [^>]*' "$home/results.xml" 2>/dev/null | grep -o " $1=\"[0-9]*\"" | grep -o '[0-9]*' | awk '{s+=$1} END {print s+0}'; }

@@ -338,6 +338,36 @@ namespace PropertyManager.Tests
         }
 
         [Fact]
+        public void ImportPhotosCopiesPicturesThatThenBelongToTheirProperty()
+        {
+            AddThreeProperties();
+            string str_Source = Path.Combine(Settings.Default.DatabaseDirectory, "camera");
+            Directory.CreateDirectory(str_Source);
+            File.WriteAllText(Path.Combine(str_Source, "12-35-01.jpg"), "");
+            File.WriteAllText(Path.Combine(str_Source, "12-35-02.txt"), "");
+            MainForm frm_Main = TestHelper.StartMainForm();
+            try
+            {
+                // Mono's folder dialog is a form whose owner is the FolderBrowserDialog
+                Timer tmr = TestHelper.OnModal<Form>(delegate (Form frm)
+                {
+                    ((FolderBrowserDialog)TestHelper.Member<object>(frm, "owner")).SelectedPath = str_Source;
+                    frm.DialogResult = DialogResult.OK;
+                });
+                TestHelper.MenuItem(frm_Main.menuStrip1.Items, "importPhotosToolStripMenuItem").PerformClick();
+                tmr.Stop();
+            }
+            finally
+            {
+                TestHelper.Close(frm_Main);
+            }
+            Assert.True(File.Exists(Path.Combine(Settings.Default.PhotoDirectory, "12-35-01.jpg")));
+            Assert.False(File.Exists(Path.Combine(Settings.Default.PhotoDirectory, "12-35-02.txt")));
+            Assert.True(DatabaseHelper.GetPropertyByMapNumber("12-35").HasPhoto);
+            Assert.False(DatabaseHelper.GetPropertyByMapNumber("12-34").HasPhoto);
+        }
+
+        [Fact]
         public void BackupRestoreAndSaveBringBackTheData()
         {
             AddThreeProperties();

@@ -14,7 +14,7 @@ namespace PropertyManager.Tests
         /// Fills in the county form the user opens next: name, state, one sale date through Add
         /// New, then Save.
         /// </summary>
-        static Timer[] FillNewCounty(string Name, DateTime SaleDate)
+        internal static Timer[] FillNewCounty(string Name, DateTime SaleDate)
         {
             Timer tmr_Date = TestHelper.OnModal<SalesDateForm>(delegate (SalesDateForm frm)
             {

@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Windows.Forms;
+using PropertyManager.Forms;
 using PropertyManager.Objects;
 using PropertyManager.Properties;
 using PropertyManager.Utilities;
@@ -32,6 +34,44 @@ namespace PropertyManager.Tests
                 TestHelper.Close(frm_Main);
             }
             Assert.True(File.Exists(Globals.GetMappedFieldFile()));
+        }
+
+        [Fact]
+        public void FirstRunWizardMakesTheCountyThenOpensANewProperty()
+        {
+            TestHelper.NewDataFolder();
+            Timer tmr_Wizard = TestHelper.OnModal<NewCountyWizardForm>(delegate (NewCountyWizardForm frm)
+            {
+                TestHelper.Find<Button>(frm, "btn_CreateCounty").PerformClick();
+            });
+            Timer[] arr_County = CountyTests.FillNewCounty("Lee", new DateTime(2027, 5, 1));
+            Timer tmr_Message = TestHelper.Answer(typeof(Form).Assembly.GetType("System.Windows.Forms.MessageBox+MessageBoxForm"), DialogResult.Yes);
+            MainForm frm_Main = TestHelper.StartMainForm();
+            try
+            {
+                Assert.Equal("Lee", Globals.obj_PropertyList.Counties[0].CountyName);
+                Assert.NotNull(frm_Main.frm_PropertyDetails);
+                Assert.Equal("", frm_Main.frm_PropertyDetails.str_PropertyID);
+            }
+            finally
+            {
+                tmr_Wizard.Stop();
+                arr_County[0].Stop();
+                arr_County[1].Stop();
+                TestHelper.Close(frm_Main);
+                tmr_Message.Stop();
+            }
+        }
+
+        [Fact]
+        public void CancellingTheFirstRunWizardClosesTheProgram()
+        {
+            TestHelper.NewDataFolder();
+            Timer tmr_Wizard = TestHelper.Answer<NewCountyWizardForm>(DialogResult.Cancel);
+            MainForm frm_Main = TestHelper.StartMainForm();
+            tmr_Wizard.Stop();
+            Assert.True(frm_Main.IsDisposed || !frm_Main.Visible);
+            Assert.Empty(Globals.obj_PropertyList.Counties);
         }
 
         [Fact]

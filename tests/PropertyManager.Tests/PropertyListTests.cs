@@ -105,6 +105,32 @@ namespace PropertyManager.Tests
         }
 
         [Fact]
+        public void CountyDropdownNarrowsTheListAndSetInterestChangesOnlyTheChosenRow()
+        {
+            AddThreeProperties();
+            MainForm frm_Main = TestHelper.StartMainForm();
+            try
+            {
+                PropertyManager.UserControls.PropertyListControl ctl = frm_Main.frm_List.obj_PropertyList;
+                TestHelper.Member<ToolStripComboBox>(ctl, "ddl_County").SelectedItem = "Lee";
+                Pump();
+                Assert.Equal(2, GridRows(frm_Main));
+
+                ctl.dg_PropertyList.ClearSelection();
+                ctl.dg_PropertyList.Rows[1].Cells[2].Selected = true;
+                Property obj_Chosen = (Property)ctl.dg_PropertyList.Rows[1].DataBoundItem;
+                TestHelper.Member<ToolStripMenuItem>(ctl, "yesVeryInterestedToolStripMenuItem").PerformClick();
+
+                foreach (Property obj_Property in Globals.obj_PropertyList.Properties)
+                    Assert.Equal(obj_Property == obj_Chosen, obj_Property.Interested == "Yes, very interested");
+            }
+            finally
+            {
+                TestHelper.Close(frm_Main);
+            }
+        }
+
+        [Fact]
         public void FiltersNarrowTheListAndClearingThemRestoresIt()
         {
             AddThreeProperties();

@@ -75,6 +75,28 @@ namespace PropertyManager.Tests
         }
 
         [Fact]
+        public void CaughtErrorIsShownInTheErrorWindow()
+        {
+            string str_Shown = "";
+            Timer tmr = TestHelper.OnModal<ErrorForm>(delegate (ErrorForm frm)
+            {
+                str_Shown = frm.txt_Message.Text + "|" + frm.txt_Module.Text + "|" + frm.txt_Details.Text;
+                frm.DialogResult = DialogResult.OK;
+            });
+            try
+            {
+                throw new InvalidOperationException("Disk full");
+            }
+            catch (Exception ex)
+            {
+                Globals.ThrowError(ex, "SaveData");
+            }
+            tmr.Stop();
+            Assert.StartsWith("Disk full|SaveData|", str_Shown);
+            Assert.Contains("CaughtErrorIsShownInTheErrorWindow", str_Shown);
+        }
+
+        [Fact]
         public void PropertyListSurvivesSaveAndLoad()
         {
             TestHelper.NewDataFolder();

@@ -12,7 +12,7 @@ namespace PropertyManager.Tests
 {
     public class AlertTests
     {
-        static readonly Type MessageBoxForm = typeof(Form).Assembly.GetType("System.Windows.Forms.MessageBox+MessageBoxForm");
+        internal static readonly Type MessageBoxForm = typeof(Form).Assembly.GetType("System.Windows.Forms.MessageBox+MessageBoxForm");
 
         /// <summary>
         /// Stops a TestHelper.OnModal timer and disposes the windows it drove, which also frees the
@@ -34,11 +34,26 @@ namespace PropertyManager.Tests
             return obj_Alert;
         }
 
+        static void Raise(DataGridView dg_Grid, string Method, object Args)
+        {
+            typeof(DataGridView).GetMethod(Method, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(dg_Grid, new object[] { Args });
+        }
+
+        // A double-click on the first row's Title cell: its first click lands on the current cell
         static void DoubleClickFirstAlert(AlarmForm frm_Alarm)
         {
             DataGridView dg_Alerts = frm_Alarm.obj_AlertList.dg_Alerts;
             dg_Alerts.Rows[0].Selected = true;
-            typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(dg_Alerts, new object[] { EventArgs.Empty });
+            System.Drawing.Rectangle rct_Cell = dg_Alerts.GetCellDisplayRectangle(0, 0, false);
+            MouseEventArgs obj_Click = new MouseEventArgs(MouseButtons.Left, 1, rct_Cell.X + 5, rct_Cell.Y + 5, 0);
+            Raise(dg_Alerts, "OnMouseDown", obj_Click);
+            Raise(dg_Alerts, "OnMouseUp", obj_Click);
+            Raise(dg_Alerts, "OnDoubleClick", EventArgs.Empty);
+        }
+
+        static void ClickRemove(DataGridView dg_Alerts, int RowIndex)
+        {
+            Raise(dg_Alerts, "OnCellClick", new DataGridViewCellEventArgs(dg_Alerts.Columns["col_Remove"].Index, RowIndex));
         }
 
         [Fact]
@@ -122,6 +137,7 @@ namespace PropertyManager.Tests
                 });
                 DoubleClickFirstAlert(frm_Alarm);
                 Done(tmr_Drive);
+                Assert.Equal("Mail the check", frm_Alarm.obj_AlertList.dg_Alerts.Rows[0].Cells[0].FormattedValue);
                 Assert.Equal("Mail the check: Certified", frm_Alarm.lst_DailyAlerts.Items[0]);
                 LocalDataHelper.LoadPropertyList(Globals.GetPropertyListFile());
                 Assert.Equal("Certified", Globals.obj_PropertyList.Alerts[0].Description);
@@ -133,6 +149,41 @@ namespace PropertyManager.Tests
                 Assert.Equal(0, frm_Alarm.lst_DailyAlerts.Items.Count);
                 LocalDataHelper.LoadPropertyList(Globals.GetPropertyListFile());
                 Assert.Empty(Globals.obj_PropertyList.Alerts);
+            }
+            finally
+            {
+                TestHelper.Close(frm_Main);
+            }
+        }
+
+        [Fact]
+        public void RemoveLeavesExactlyTheOtherAlertsListed()
+        {
+            TestHelper.NewDataFolder();
+            County obj_County = TestHelper.AddCounty("Lee", DateTime.Today.AddDays(3));
+            obj_County.SalesDates[0].RedemptionDate = DateTime.Today.AddDays(5);
+            AddAlert("Call the clerk", DateTime.Today);
+            AddAlert("Mail the check", DateTime.Today.AddDays(2));
+            MainForm frm_Main = TestHelper.StartMainForm();
+            try
+            {
+                frm_Main.ToggleAlarmList(true, false);
+                AlarmForm frm_Alarm = frm_Main.frm_AlarmList;
+                DataGridView dg_Alerts = frm_Alarm.obj_AlertList.dg_Alerts;
+                Func<string[]> Listed = () => dg_Alerts.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].FormattedValue + "/" + r.Cells[1].FormattedValue).ToArray();
+                Assert.Equal(new[] { "Call the clerk/", "Mail the check/", "Lee County/Sales Date", "Lee County/Redemption Date" }, Listed());
+
+                ClickRemove(dg_Alerts, 0);
+                Assert.Equal(new[] { "Mail the check/", "Lee County/Sales Date", "Lee County/Redemption Date" }, Listed());
+                Assert.Empty(frm_Alarm.lst_DailyAlerts.Items);
+                Assert.Equal("Mail the check", Assert.Single(Globals.obj_PropertyList.Alerts).Title);
+
+                ClickRemove(dg_Alerts, 1);
+                Assert.Equal(new[] { "Mail the check/", "Lee County/Redemption Date" }, Listed());
+                // MainForm loaded the saved copy of the county
+                SalesDate obj_Date = DatabaseHelper.GetCountyByName("Lee").SalesDates[0];
+                Assert.True(obj_Date.CurrentSalesDateDone);
+                Assert.False(obj_Date.RedemptionDateDone);
             }
             finally
             {

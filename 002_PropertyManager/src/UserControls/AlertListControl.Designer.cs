@@ -42,6 +42,7 @@ namespace PropertyManager.UserControls
             this.dg_Alerts.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
             this.dg_Alerts.Location = new System.Drawing.Point(7, 7);
             this.dg_Alerts.Name = "dg_Alerts";
+            this.dg_Alerts.ReadOnly = true;
             this.dg_Alerts.RowHeadersVisible = false;
             this.dg_Alerts.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dg_Alerts.Size = new System.Drawing.Size(732, 581);

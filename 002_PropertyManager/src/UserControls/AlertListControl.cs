@@ -217,9 +217,9 @@ namespace PropertyManager.UserControls
                         }
                     }
                 }
-                // Only this row is removed from the grid, which also removes it from the bound
-                // list. The rest of the list is not rebuilt.
-                dg_Alerts.Rows.RemoveAt(e.RowIndex);
+                // Only this alert is removed from the bound list, which also removes its row from
+                // the grid. The rest of the list is not rebuilt.
+                ((SortableBindingList<Alert>)dg_Alerts.DataSource).Remove(obj_Alert);
             }
         }
         private void dg_Alerts_CellContentClick(object sender, DataGridViewCellEventArgs e)

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using PropertyManager.Forms;
 using PropertyManager.Objects;
@@ -157,6 +158,45 @@ namespace PropertyManager.Tests
             finally
             {
                 foreach (Timer tmr in arr_Timers) tmr.Stop();
+                TestHelper.Close(frm_Main);
+            }
+        }
+
+        [Theory]
+        [InlineData(DialogResult.Yes)]
+        [InlineData(DialogResult.No)]
+        public void CancelOnANewCountyAsksOnceAndFollowsTheAnswer(DialogResult Answer)
+        {
+            TestHelper.NewDataFolder();
+            TestHelper.AddCounty("Lee", new DateTime(2027, 5, 1));
+            MainForm frm_Main = TestHelper.StartMainForm();
+            int int_Asked = 0;
+            Timer tmr_Answer = TestHelper.OnModal<Form>(delegate (Form frm)
+            {
+                if (frm.GetType() != AlertTests.MessageBoxForm) return;
+                int_Asked++;
+                frm.DialogResult = Answer;
+            });
+            Timer tmr_County = TestHelper.OnModal<CountyDetailsForm>(delegate (CountyDetailsForm frm)
+            {
+                TestHelper.Find<Control>(frm, "txt_CountyName").Text = "Collier";
+                TestHelper.Find<Control>(frm, "ddl_OfficeState").Text = "Florida";
+                TestHelper.Find<Button>(frm, "btn_Cancel").PerformClick();
+            });
+            try
+            {
+                TestHelper.MenuItem(frm_Main.menuStrip1.Items, "countyToolStripMenuItem").PerformClick();
+                Assert.Equal(1, int_Asked);
+                Assert.Equal(Answer == DialogResult.Yes, DatabaseHelper.GetCountyByName("Collier") != null);
+                LocalDataHelper.LoadPropertyList(Globals.GetPropertyListFile());
+                Assert.Equal(Answer == DialogResult.Yes ? 2 : 1, Globals.obj_PropertyList.Counties.Count);
+            }
+            finally
+            {
+                tmr_Answer.Stop();
+                tmr_County.Stop();
+                foreach (Form frm in (List<Form>)tmr_Answer.Tag)
+                    frm.Dispose();
                 TestHelper.Close(frm_Main);
             }
         }

@@ -49,8 +49,8 @@ namespace PropertyManager.Tests
             return str_File;
         }
 
-        // Picks the file and county, loads, and imports, as a user of Tools > Import would
-        private static void ImportThroughForm(string FileName, string County, DialogResult OverrideAnswer)
+        // Picks the file and county and loads it, as a user of Tools > Import would
+        private static ImportFileForm LoadThroughForm(string FileName, string County)
         {
             ImportFileForm frm_Import = new ImportFileForm();
             frm_Import.Show();
@@ -58,6 +58,13 @@ namespace PropertyManager.Tests
             TestHelper.Member<TextBox>(frm_Import, "txt_FileName").Text = FileName;
             TestHelper.Member<ComboBox>(frm_Import, "ddl_County").SelectedItem = County;
             TestHelper.Member<Button>(frm_Import, "btn_Load").PerformClick();
+            return frm_Import;
+        }
+
+        // ... and then imports
+        private static void ImportThroughForm(string FileName, string County, DialogResult OverrideAnswer)
+        {
+            ImportFileForm frm_Import = LoadThroughForm(FileName, County);
             Assert.True(TestHelper.Member<DataGridView>(frm_Import, "dg_Properties").Rows.Count > 0);
 
             Timer tmr = TestHelper.Answer<PropertyOverrideForm>(OverrideAnswer);
@@ -119,6 +126,39 @@ namespace PropertyManager.Tests
             Assert.Single(Globals.obj_PropertyList.Properties);
             Assert.Equal("Mary Jones", Globals.obj_PropertyList.Properties[0].OwnerName);
             Assert.Equal("12 Oak St", Globals.obj_PropertyList.Properties[0].PhysicalAddressStreet1);
+        }
+
+        [Fact]
+        public void BuyNowAtTrialLimitOpensOneRegistrationWindow()
+        {
+            string str_Dir = NewImportFolder();
+            County obj_County = TestHelper.AddCounty("Lee", new DateTime(2027, 5, 1));
+            for (int i = 1; i <= 4; i++)
+                TestHelper.AddProperty(obj_County, "12-3" + i);
+            // The loader shows the purchase notice on its own thread: Buy Now is pressed there
+            System.Threading.Timer tmr_BuyNow = new System.Threading.Timer(delegate
+            {
+                try
+                {
+                    foreach (Form frm in Application.OpenForms.Cast<Form>().ToArray())
+                        if (frm is PurchaseNotificationForm && frm.Visible)
+                            frm.BeginInvoke((MethodInvoker)delegate { frm.DialogResult = DialogResult.OK; });
+                }
+                catch (InvalidOperationException) { }
+            }, null, 100, 100);
+            ImportFileForm frm_Import = LoadThroughForm(WriteCsv(str_Dir, arr_Smith, arr_Lee), "Lee");
+            tmr_BuyNow.Dispose();
+            for (int i = 0; i < 20; i++)
+            {
+                System.Threading.Thread.Sleep(20);
+                Application.DoEvents();
+            }
+            Form[] arr_Registration = Application.OpenForms.Cast<Form>().Where(f => f is ProductRegistrationForm).ToArray();
+            foreach (Form frm in arr_Registration)
+                frm.Dispose();
+            frm_Import.Dispose();
+            Assert.Single(arr_Registration);
+            Assert.Single(TestHelper.Member<ImportHelper>(frm_Import, "obj_Importer").PropertyData);
         }
 
         // Loads the rows as the import form has ImportHelper do it

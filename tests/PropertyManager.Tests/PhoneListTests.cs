@@ -42,6 +42,30 @@ namespace PropertyManager.Tests
         }
 
         [Fact]
+        public void DeleteAfterNewLeavesEveryContact()
+        {
+            TestHelper.NewDataFolder();
+            AddContact("Smith", "Lee County Tax Office");
+            AddContact("Jones", "Collier Title");
+
+            PhoneListForm frm_PhoneList = new PhoneListForm();
+            frm_PhoneList.Show();
+            Application.DoEvents();
+            try
+            {
+                TestHelper.Find<Button>(frm_PhoneList, "btn_New").PerformClick();
+                TestHelper.Find<Button>(frm_PhoneList, "btn_Delete").PerformClick();
+                Assert.Equal(2, TestHelper.Find<DataGridView>(frm_PhoneList, "dg_PhoneList").Rows.Count);
+                Assert.Equal(2, Globals.obj_PropertyList.PhoneList.Count);
+            }
+            finally
+            {
+                frm_PhoneList.Close();
+                frm_PhoneList.Dispose();
+            }
+        }
+
+        [Fact]
         public void AddEditDeleteThroughFormAreSaved()
         {
             TestHelper.NewDataFolder();

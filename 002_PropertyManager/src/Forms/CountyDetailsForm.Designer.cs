@@ -445,7 +445,6 @@ namespace PropertyManager.Forms
             // 
             // btn_Cancel
             // 
-            this.btn_Cancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.btn_Cancel.Image = global::PropertyManager.Properties.Resources.undo;
             this.btn_Cancel.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btn_Cancel.Location = new System.Drawing.Point(486, 447);

@@ -82,6 +82,7 @@ namespace PropertyManager.Forms
                 // For a new county CountyID already equals this GUID from FillData. Setting it
                 // again keeps the two in step after any save.
                 CountyID = obj_County.GUID;
+                bln_New = false;
 
                 LocalDataHelper.SavePropertyList(Globals.GetPropertyListFile());
                 // Clearing the dirty flag here comes before btn_Save closes the form, so
@@ -101,8 +102,8 @@ namespace PropertyManager.Forms
                 bln_New = false;
 
                 // An empty CountyID means a new county. A placeholder record is written to the
-                // store at once so that sales dates have a county to attach to. Cancel deletes it
-                // again while bln_New is set.
+                // store at once so that sales dates have a county to attach to. Closing it without
+                // a save deletes it again while bln_New is set.
                 if (CountyID == "")
                 {
                     bln_New = true;
@@ -301,10 +302,6 @@ namespace PropertyManager.Forms
 
         private void btn_Cancel_Click(object sender, EventArgs e)
         {
-            if (bln_New)
-            {
-                DatabaseHelper.DeleteCountyByID(obj_County.GUID);
-            }
             this.Close();
         }
 
@@ -341,6 +338,8 @@ namespace PropertyManager.Forms
                         e.Cancel = true;
                     }
                 }
+                if (bln_New && !e.Cancel)
+                    DatabaseHelper.DeleteCountyByID(obj_County.GUID);
             }
             catch (Exception ex)
             {

@@ -39,10 +39,10 @@ namespace PropertyManager.Forms
             else
                 lbl_Status.Text = "Loading data...";
 
-            // This is checked on every 20 ms tick, so each tick while Upgrade stays true opens
-            // another registration form.
+            // This is checked on every 20 ms tick: Upgrade is cleared once the registration form is open.
             if ( obj_Importer.Upgrade )
             {
+                obj_Importer.Upgrade = false;
                 ProductRegistrationForm frm_Register = new ProductRegistrationForm();
                 frm_Register.StartPosition = FormStartPosition.CenterScreen;
                 frm_Register.Show();

@@ -126,9 +126,9 @@ namespace PropertyManager.Forms
         {
             try
             {
-                if (dg_PhoneList.CurrentRow != null)
+                if (obj_Contact != null)
                 {
-                    DatabaseHelper.DeleteContactByID(((PhoneEntry)dg_PhoneList.CurrentRow.DataBoundItem).GUID);
+                    DatabaseHelper.DeleteContactByID(obj_Contact.GUID);
                     LocalDataHelper.SavePropertyList(Globals.GetPropertyListFile());
                     RefreshList();
                 }

@@ -588,6 +588,7 @@ namespace PropertyManager
             // 
             this.txt_MapIndex.Name = "txt_MapIndex";
             this.txt_MapIndex.Size = new System.Drawing.Size(65, 27);
+            this.txt_MapIndex.TextBox.MinimumSize = new System.Drawing.Size(65, 0);
             this.txt_MapIndex.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_MapIndex_KeyDown);
             this.txt_MapIndex.Validated += new System.EventHandler(this.txt_MapIndex_Validated);
             // 

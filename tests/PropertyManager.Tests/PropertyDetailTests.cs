@@ -95,6 +95,8 @@ namespace PropertyManager.Tests
                 Assert.Equal("2", frm.obj_CurrentProperty.MapNumber);
                 Assert.Equal("2", frm.txt_MapNumber.Text);
                 Assert.Equal("2", frm_Main.txt_MapIndex.Text);
+                // Mono left the box no wider than a pixel, so the index never showed
+                Assert.Equal(65, frm_Main.txt_MapIndex.TextBox.Width);
                 Assert.Equal(1, TestHelper.Find<Control>(frm, "pnl_Photos").Controls.Count);
                 Assert.Equal(1, TestHelper.Find<ListView>(frm, "lst_Documents").Items.Count);
 

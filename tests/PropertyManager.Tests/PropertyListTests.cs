@@ -260,6 +260,106 @@ namespace PropertyManager.Tests
             }
         }
 
+        /// <summary>
+        /// Opens File > Print > Current List as the menu does and runs Act on the preview; an
+        /// exception thrown by a preview button is returned.
+        /// </summary>
+        private static Exception OnCurrentListPreview(MainForm frm_Main, Action<PrintPreviewForm, ToolStripItemCollection> Act)
+        {
+            Exception obj_Thrown = null;
+            Timer tmr_Preview = TestHelper.OnModal<PrintPreviewForm>(delegate (PrintPreviewForm frm)
+            {
+                try
+                {
+                    Act(frm, TestHelper.Find<ToolStrip>(frm, "toolStrip1").Items);
+                }
+                catch (Exception ex)
+                {
+                    obj_Thrown = ex;
+                }
+                frm.Close();
+            });
+            TestHelper.MenuItem(frm_Main.menuStrip1.Items, "currentListToolStripMenuItem").PerformClick();
+            tmr_Preview.Stop();
+            return obj_Thrown;
+        }
+
+        private static int CompletedPrintJobs()
+        {
+            System.Diagnostics.ProcessStartInfo obj_Start = new System.Diagnostics.ProcessStartInfo("lpstat", "-W completed -o PDF");
+            obj_Start.UseShellExecute = false;
+            obj_Start.RedirectStandardOutput = true;
+            using (System.Diagnostics.Process obj_Lpstat = System.Diagnostics.Process.Start(obj_Start))
+            {
+                string str_Jobs = obj_Lpstat.StandardOutput.ReadToEnd();
+                obj_Lpstat.WaitForExit();
+                return str_Jobs.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries).Length;
+            }
+        }
+
+        [Fact]
+        public void PrintButtonSendsTheListToThePrinter()
+        {
+            AddThreeProperties();
+            MainForm frm_Main = TestHelper.StartMainForm();
+            int int_Jobs = CompletedPrintJobs();
+            // Mono's print dialog: OK on the PDF printer it shows
+            Timer tmr_Dialog = TestHelper.OnModal<Form>(delegate (Form frm)
+            {
+                if (frm is PrintPreviewForm) return;
+                foreach (Control ctl in frm.Controls)
+                    if (ctl is Button && ctl.Text == "OK")
+                        ((Button)ctl).PerformClick();
+            });
+            try
+            {
+                Assert.Null(OnCurrentListPreview(frm_Main, (frm, arr_Items) => arr_Items["btn_Print"].PerformClick()));
+                DateTime dt_Until = DateTime.Now.AddSeconds(30);
+                while (CompletedPrintJobs() == int_Jobs && DateTime.Now < dt_Until)
+                    System.Threading.Thread.Sleep(200);
+                Assert.Equal(int_Jobs + 1, CompletedPrintJobs());
+            }
+            finally
+            {
+                tmr_Dialog.Stop();
+                foreach (Form frm in (List<Form>)tmr_Dialog.Tag)
+                    frm.Dispose();
+                TestHelper.Close(frm_Main);
+            }
+        }
+
+        [Fact]
+        public void ZoomInEnlargesAndZoomOutShrinksThePreview()
+        {
+            AddThreeProperties();
+            MainForm frm_Main = TestHelper.StartMainForm();
+            List<double> arr_Zooms = new List<double>();
+            int int_NameWidth = 0;
+            try
+            {
+                Exception obj_Thrown = OnCurrentListPreview(frm_Main, delegate (PrintPreviewForm frm, ToolStripItemCollection arr_Items)
+                {
+                    PrintPreviewControl ctl_Preview = TestHelper.Find<PrintPreviewControl>(frm, "printPreviewControl1");
+                    int_NameWidth = ((ToolStripTextBox)arr_Items["txt_PrintoutName"]).TextBox.Width;
+                    arr_Zooms.Add(ctl_Preview.Zoom);
+                    foreach (string str_Button in new[] { "btn_ZoomIn", "btn_ZoomIn", "btn_ZoomOut", "btn_ZoomOut" })
+                    {
+                        arr_Items[str_Button].PerformClick();
+                        arr_Zooms.Add(ctl_Preview.Zoom);
+                    }
+                });
+                Assert.Null(obj_Thrown);
+                Assert.True(arr_Zooms[1] > arr_Zooms[0] && arr_Zooms[2] > arr_Zooms[1]);
+                Assert.True(arr_Zooms[3] < arr_Zooms[2] && arr_Zooms[4] < arr_Zooms[3]);
+                // Mono left the name box no wider than a pixel
+                Assert.Equal(100, int_NameWidth);
+            }
+            finally
+            {
+                TestHelper.Close(frm_Main);
+            }
+        }
+
         [Fact]
         public void PrintCurrentListDrawsEveryRow()
         {

@@ -945,6 +945,9 @@ namespace PropertyManager.Forms
 					int_CurrentPage = 1;
 					int_CurrentProperty = 0;
 					int_CurrentPhoto = 0;
+					// The preview control leaves its own controller on the document, which would
+					// print into the preview again: the printer gets its own controller.
+					this.printDocument1.PrintController = new BitmapPrintController();
 					this.printDocument1.Print();
 				}
 			}
@@ -1008,6 +1011,38 @@ namespace PropertyManager.Forms
 			}
 		}
 
+		/// <summary>
+		/// Sends each page to the printer as a picture. Mono's printer graphics leave out text drawn
+		/// into a small rectangle, such as a list cell, so the page is drawn on a bitmap the way the
+		/// preview draws it, at three pixels to the hundredth of an inch.
+		/// </summary>
+		private class BitmapPrintController : StandardPrintController
+		{
+			private Graphics obj_Printer;
+			private Bitmap bmp_Page;
+			private Size sz_Page;
+
+			public override Graphics OnStartPage(PrintDocument document, PrintPageEventArgs e)
+			{
+				obj_Printer = base.OnStartPage(document, e);
+				// Mono gives the portrait page bounds for a landscape page too
+				sz_Page = e.PageSettings.Landscape ? new Size(e.PageBounds.Height, e.PageBounds.Width) : e.PageBounds.Size;
+				bmp_Page = new Bitmap(sz_Page.Width * 3, sz_Page.Height * 3);
+				Graphics obj_Page = Graphics.FromImage(bmp_Page);
+				obj_Page.Clear(Color.White);
+				obj_Page.ScaleTransform(3, 3);
+				return obj_Page;
+			}
+
+			public override void OnEndPage(PrintDocument document, PrintPageEventArgs e)
+			{
+				e.Graphics.Dispose();
+				obj_Printer.DrawImage(bmp_Page, new Rectangle(Point.Empty, sz_Page));
+				bmp_Page.Dispose();
+				base.OnEndPage(document, e);
+			}
+		}
+
 		#region Designer
 
 		protected override void Dispose(bool disposing)
@@ -1052,6 +1087,7 @@ namespace PropertyManager.Forms
             this.printPreviewControl1.Name = "printPreviewControl1";
             this.printPreviewControl1.Size = new System.Drawing.Size(977, 724);
             this.printPreviewControl1.TabIndex = 0;
+            this.printPreviewControl1.Zoom = 0.3D;
             // 
             // printDocument1
             // 
@@ -1198,6 +1234,7 @@ namespace PropertyManager.Forms
             // 
             this.txt_PrintoutName.Name = "txt_PrintoutName";
             this.txt_PrintoutName.Size = new System.Drawing.Size(100, 25);
+            this.txt_PrintoutName.TextBox.MinimumSize = new System.Drawing.Size(100, 0);
             // 
             // toolStripButton1
             // 

@@ -165,12 +165,16 @@ namespace PropertyManager.Tests
         [Theory]
         [InlineData(DialogResult.Yes)]
         [InlineData(DialogResult.No)]
+        [InlineData(DialogResult.Cancel)]
         public void CancelOnANewCountyAsksOnceAndFollowsTheAnswer(DialogResult Answer)
         {
             TestHelper.NewDataFolder();
             TestHelper.AddCounty("Lee", new DateTime(2027, 5, 1));
             MainForm frm_Main = TestHelper.StartMainForm();
             int int_Asked = 0;
+            int int_AskedOnCancel = 0;
+            bool bln_KeptOpen = false;
+            DialogResult dr_First = Answer;
             Timer tmr_Answer = TestHelper.OnModal<Form>(delegate (Form frm)
             {
                 if (frm.GetType() != AlertTests.MessageBoxForm) return;
@@ -182,14 +186,20 @@ namespace PropertyManager.Tests
                 TestHelper.Find<Control>(frm, "txt_CountyName").Text = "Collier";
                 TestHelper.Find<Control>(frm, "ddl_OfficeState").Text = "Florida";
                 TestHelper.Find<Button>(frm, "btn_Cancel").PerformClick();
+                int_AskedOnCancel = int_Asked;
+                bln_KeptOpen = frm.Visible;
+                // A form kept open is then closed without saving
+                Answer = DialogResult.No;
+                if (frm.Visible) frm.Close();
             });
             try
             {
                 TestHelper.MenuItem(frm_Main.menuStrip1.Items, "countyToolStripMenuItem").PerformClick();
-                Assert.Equal(1, int_Asked);
-                Assert.Equal(Answer == DialogResult.Yes, DatabaseHelper.GetCountyByName("Collier") != null);
+                Assert.Equal(1, int_AskedOnCancel);
+                Assert.Equal(dr_First == DialogResult.Cancel, bln_KeptOpen);
+                Assert.Equal(dr_First == DialogResult.Yes, DatabaseHelper.GetCountyByName("Collier") != null);
                 LocalDataHelper.LoadPropertyList(Globals.GetPropertyListFile());
-                Assert.Equal(Answer == DialogResult.Yes ? 2 : 1, Globals.obj_PropertyList.Counties.Count);
+                Assert.Equal(dr_First == DialogResult.Yes ? 2 : 1, Globals.obj_PropertyList.Counties.Count);
             }
             finally
             {

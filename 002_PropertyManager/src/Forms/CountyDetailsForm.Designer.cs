@@ -555,6 +555,8 @@ namespace PropertyManager.Forms
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
             this.CancelButton = this.btn_Cancel;
+            // Mono gives the CancelButton DialogResult Cancel, which closes the form before btn_Cancel_Click runs
+            this.btn_Cancel.DialogResult = System.Windows.Forms.DialogResult.None;
             this.ClientSize = new System.Drawing.Size(601, 479);
             this.Controls.Add(this.groupBox5);
             this.Controls.Add(this.btn_Delete);

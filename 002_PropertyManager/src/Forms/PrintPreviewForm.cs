@@ -1087,6 +1087,7 @@ namespace PropertyManager.Forms
             this.printPreviewControl1.Name = "printPreviewControl1";
             this.printPreviewControl1.Size = new System.Drawing.Size(977, 724);
             this.printPreviewControl1.TabIndex = 0;
+            // Zoom In and Out multiply the zoom, which Mono reports as 0 while it fits the page itself
             this.printPreviewControl1.Zoom = 0.3D;
             // 
             // printDocument1

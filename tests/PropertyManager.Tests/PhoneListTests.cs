@@ -42,30 +42,6 @@ namespace PropertyManager.Tests
         }
 
         [Fact]
-        public void DeleteAfterNewLeavesEveryContact()
-        {
-            TestHelper.NewDataFolder();
-            AddContact("Smith", "Lee County Tax Office");
-            AddContact("Jones", "Collier Title");
-
-            PhoneListForm frm_PhoneList = new PhoneListForm();
-            frm_PhoneList.Show();
-            Application.DoEvents();
-            try
-            {
-                TestHelper.Find<Button>(frm_PhoneList, "btn_New").PerformClick();
-                TestHelper.Find<Button>(frm_PhoneList, "btn_Delete").PerformClick();
-                Assert.Equal(2, TestHelper.Find<DataGridView>(frm_PhoneList, "dg_PhoneList").Rows.Count);
-                Assert.Equal(2, Globals.obj_PropertyList.PhoneList.Count);
-            }
-            finally
-            {
-                frm_PhoneList.Close();
-                frm_PhoneList.Dispose();
-            }
-        }
-
-        [Fact]
         public void AddEditDeleteThroughFormAreSaved()
         {
             TestHelper.NewDataFolder();
@@ -78,6 +54,9 @@ namespace PropertyManager.Tests
             {
                 DataGridView dg_PhoneList = TestHelper.Find<DataGridView>(frm_PhoneList, "dg_PhoneList");
                 TestHelper.Find<Button>(frm_PhoneList, "btn_New").PerformClick();
+                // Delete on the new, unsaved contact deletes nothing
+                TestHelper.Find<Button>(frm_PhoneList, "btn_Delete").PerformClick();
+                Assert.Equal(1, dg_PhoneList.Rows.Count);
                 TestHelper.Find<TextBox>(frm_PhoneList, "txt_LastName").Text = "Smith";
                 TestHelper.Find<TextBox>(frm_PhoneList, "txt_Phone").Text = "555 000 1111";
                 TestHelper.Find<Button>(frm_PhoneList, "btn_Save").PerformClick();

@@ -261,10 +261,10 @@ namespace PropertyManager.Tests
         }
 
         /// <summary>
-        /// Opens File > Print > Current List as the menu does and runs Act on the preview; an
-        /// exception thrown by a preview button is returned.
+        /// Opens File > Print > Current List (or the File > Print entry MenuItem names) as the menu
+        /// does and runs Act on the preview; an exception thrown by a preview button is returned.
         /// </summary>
-        private static Exception OnCurrentListPreview(MainForm frm_Main, Action<PrintPreviewForm, ToolStripItemCollection> Act)
+        private static Exception OnCurrentListPreview(MainForm frm_Main, Action<PrintPreviewForm, ToolStripItemCollection> Act, string MenuItem = "currentListToolStripMenuItem")
         {
             Exception obj_Thrown = null;
             Timer tmr_Preview = TestHelper.OnModal<PrintPreviewForm>(delegate (PrintPreviewForm frm)
@@ -279,7 +279,7 @@ namespace PropertyManager.Tests
                 }
                 frm.Close();
             });
-            TestHelper.MenuItem(frm_Main.menuStrip1.Items, "currentListToolStripMenuItem").PerformClick();
+            TestHelper.MenuItem(frm_Main.menuStrip1.Items, MenuItem).PerformClick();
             tmr_Preview.Stop();
             return obj_Thrown;
         }
@@ -353,6 +353,35 @@ namespace PropertyManager.Tests
                 Assert.True(arr_Zooms[3] < arr_Zooms[2] && arr_Zooms[4] < arr_Zooms[3]);
                 // Mono left the name box no wider than a pixel
                 Assert.Equal(100, int_NameWidth);
+            }
+            finally
+            {
+                TestHelper.Close(frm_Main);
+            }
+        }
+
+        [Fact]
+        public void RefreshPreviewShowsTheFirstPageAgain()
+        {
+            AddThreeProperties();
+            MainForm frm_Main = TestHelper.StartMainForm();
+            List<string> arr_Shown = new List<string>();
+            try
+            {
+                // File > Print > All Details: one page a property
+                Exception obj_Thrown = OnCurrentListPreview(frm_Main, delegate (PrintPreviewForm frm, ToolStripItemCollection arr_Items)
+                {
+                    PrintPreviewControl ctl_Preview = TestHelper.Find<PrintPreviewControl>(frm, "printPreviewControl1");
+                    Pump();
+                    foreach (string str_Button in new[] { "btn_LastPage", "toolStripButton1", "btn_NextPage" })
+                    {
+                        arr_Items[str_Button].PerformClick();
+                        Pump();
+                        arr_Shown.Add((ctl_Preview.StartPage + 1) + " " + arr_Items["lbl_Page"].Text);
+                    }
+                }, "allToolStripMenuItem");
+                Assert.Null(obj_Thrown);
+                Assert.Equal(new[] { "3 3 of 3", "1 1 of 3", "2 2 of 3" }, arr_Shown);
             }
             finally
             {

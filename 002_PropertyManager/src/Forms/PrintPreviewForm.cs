@@ -966,6 +966,7 @@ namespace PropertyManager.Forms
 			int_TotalPages = 0;
 			int_CurrentRow = 0;
 			int_CurrentPage = 1;
+			printPreviewControl1.StartPage = int_CurrentPage - 1;
 			int_CurrentProperty = 0;
 			int_CurrentPhoto = 0;
 			printPreviewControl1.InvalidatePreview();

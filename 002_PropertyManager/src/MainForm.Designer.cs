@@ -869,6 +869,7 @@ namespace PropertyManager
             obj_UpdateHelper = new Utilities.UpdateHelper();
             obj_UpdateHelper.NewFileName = "PropertyManagerUpdater.exe";
             thread_Update = new Thread(new ThreadStart(obj_UpdateHelper.CheckForUpdates));
+            thread_Update.IsBackground = true;
             thread_Update.Start();
             tmr_Update.Interval = 100;
             tmr_Update.Enabled = true;
@@ -1327,6 +1328,7 @@ namespace PropertyManager
             Rectangle rect = new Rectangle(0, 0, menuStrip1.Width, menuStrip1.Height);
             System.Drawing.Drawing2D.LinearGradientBrush lgb = new System.Drawing.Drawing2D.LinearGradientBrush(rect, Color.White, Color.SteelBlue, System.Drawing.Drawing2D.LinearGradientMode.Horizontal);
             e.Graphics.FillRectangle(lgb, rect);
+            lgb.Dispose();
 
             decimal Remaining = Utilities.Globals.obj_PropertyList.TotalBudgeted - Utilities.Globals.dbl_TotalBought;
 
@@ -1348,6 +1350,7 @@ namespace PropertyManager
             e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
             Font fnt = new Font(toolStrip1.Font.FontFamily, 11, FontStyle.Regular, GraphicsUnit.Point);
             e.Graphics.DrawString(str_ToolstripText, fnt, Brushes.White, ToolstripRect, sf);
+            sf.Dispose();
             SizeF size = e.Graphics.MeasureString(str_ToolstripText, fnt);
             rect_ToolstripText = new Rectangle(ToolstripRect.Width - Convert.ToInt32(size.Width), ToolstripRect.Y, Convert.ToInt32(size.Width), ToolstripRect.Height);
 
@@ -1359,6 +1362,7 @@ namespace PropertyManager
 
             size = e.Graphics.MeasureString(BoughtText, fnt);
             rect_TotalBoughtText = new Rectangle(ToolstripRect.X + ToolstripRect.Width - Convert.ToInt32(size.Width), ToolstripRect.Y, Convert.ToInt32(size.Width), ToolstripRect.Height);
+            fnt.Dispose();
         }
 
         void toolStrip1_Paint(object sender, PaintEventArgs e)
@@ -1367,6 +1371,7 @@ namespace PropertyManager
             Rectangle rect = new Rectangle(0, 0, toolStrip1.Width, toolStrip1.Height);
             System.Drawing.Drawing2D.LinearGradientBrush lgb = new System.Drawing.Drawing2D.LinearGradientBrush(rect, Color.White, Color.SteelBlue, System.Drawing.Drawing2D.LinearGradientMode.Horizontal);
             e.Graphics.FillRectangle(lgb, rect);
+            lgb.Dispose();
         }
 
         void exitToolStripMenuItem_Click(object sender, EventArgs e)
@@ -2077,6 +2082,10 @@ namespace PropertyManager
             }
             else
                 str_Tooltip = "";
+            reg_Toolstrip.Dispose();
+            reg_TotalBudget.Dispose();
+            reg_TotalBought.Dispose();
+            reg_RemainingProperties.Dispose();
             if (this.str_CurrentTooltipText != str_Tooltip)
             {
                 this.str_CurrentTooltipText = str_Tooltip;

@@ -234,5 +234,29 @@ namespace PropertyManager.Tests
                 TestHelper.Close(frm_Main);
             }
         }
+
+        [Fact]
+        public void SavingAnEditedCountyObjectKeepsEveryField()
+        {
+            TestHelper.NewDataFolder();
+            County obj_Stored = TestHelper.AddCounty("Lee", new DateTime(2027, 5, 1));
+            County obj_Edited = new County();
+            obj_Edited.GUID = obj_Stored.GUID;
+            obj_Edited.CountyName = "Lee";
+            obj_Edited.OTCSales = true;
+            obj_Edited.BidMethod = "Bid down";
+            obj_Edited.MakeCheckTo = "Tax Collector";
+            obj_Edited.OTCContact = "Ann";
+            obj_Edited.Notes = "Bring ID";
+            obj_Edited.PaymentType = "CCCash";
+            Assert.Equal(obj_Stored.GUID, DatabaseHelper.UpsertCounty(obj_Edited));
+            Assert.Single(Globals.obj_PropertyList.Counties);
+            Assert.True(obj_Stored.OTCSales);
+            Assert.Equal("Bid down", obj_Stored.BidMethod);
+            Assert.Equal("Tax Collector", obj_Stored.MakeCheckTo);
+            Assert.Equal("Ann", obj_Stored.OTCContact);
+            Assert.Equal("Bring ID", obj_Stored.Notes);
+            Assert.Equal("CCCash", obj_Stored.PaymentType);
+        }
     }
 }

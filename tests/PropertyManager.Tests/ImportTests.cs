@@ -34,15 +34,22 @@ namespace PropertyManager.Tests
 
         private static string WriteXls(string Dir, params string[][] Rows)
         {
+            return WriteXls(Dir, arr_Header, Rows);
+        }
+
+        // Empty cells are left out, as a spreadsheet program leaves them
+        private static string WriteXls(string Dir, string[] Header, string[][] Rows)
+        {
             string str_File = Path.Combine(Dir, Guid.NewGuid().ToString("N") + ".xls");
             HSSFWorkbook obj_Book = new HSSFWorkbook();
             ISheet obj_Sheet = obj_Book.CreateSheet("Sheet1");
-            string[][] arr_Rows = new[] { arr_Header }.Concat(Rows).ToArray();
+            string[][] arr_Rows = new[] { Header }.Concat(Rows).ToArray();
             for (int i = 0; i < arr_Rows.Length; i++)
             {
                 IRow obj_Row = obj_Sheet.CreateRow(i);
                 for (int j = 0; j < arr_Rows[i].Length; j++)
-                    obj_Row.CreateCell(j).SetCellValue(arr_Rows[i][j]);
+                    if (arr_Rows[i][j] != "")
+                        obj_Row.CreateCell(j).SetCellValue(arr_Rows[i][j]);
             }
             using (FileStream obj_Stream = File.Create(str_File))
                 obj_Book.Write(obj_Stream);
@@ -216,6 +223,71 @@ namespace PropertyManager.Tests
             Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is LoadDataProgressForm);
             frm_Import.Close();
             frm_Import.Dispose();
+        }
+
+        [Fact]
+        public void XlsHeaderGapKeepsLaterColumnsInPlace()
+        {
+            string str_Dir = NewImportFolder();
+            TestHelper.AddCounty("Lee", new DateTime(2027, 5, 1));
+            ImportHelper obj_Importer = new ImportHelper();
+            obj_Importer.FileName = WriteXls(str_Dir, new[] { "Map Number", "Sales Date", "", "Owner Name" },
+                new[] { new[] { "10-01", "2027-05-01", "", "John Smith" } });
+            obj_Importer.County = "Lee";
+            obj_Importer.LoadData();
+            Assert.Equal("John Smith", obj_Importer.PropertyData.Single().OwnerName);
+        }
+
+        [Fact]
+        public void EmptySaleDateCellKeepsTheDefaultDate()
+        {
+            string str_Dir = NewImportFolder();
+            TestHelper.AddCounty("Lee", new DateTime(2027, 5, 1));
+            string[] arr_NoDate = { "10-02", "", "Ann Lee", "", "", "" };
+            foreach (string str_File in new[] { WriteCsv(str_Dir, arr_Smith, arr_NoDate), WriteXls(str_Dir, arr_Smith, arr_NoDate) })
+            {
+                ImportHelper obj_Importer = new ImportHelper();
+                obj_Importer.FileName = str_File;
+                obj_Importer.County = "Lee";
+                obj_Importer.SalesDate = new DateTime(2027, 7, 1);
+                Timer tmr = TestHelper.Answer(typeof(Form), DialogResult.OK);
+                obj_Importer.LoadData();
+                tmr.Stop();
+                Assert.Equal(2, obj_Importer.PropertyData.Count);
+                Assert.Equal(new DateTime(2027, 7, 1), obj_Importer.PropertyData[1].SalesDate);
+            }
+        }
+
+        [Fact]
+        public void CancelStopsTheLoad()
+        {
+            string str_Dir = NewImportFolder();
+            TestHelper.AddCounty("Lee", new DateTime(2027, 5, 1));
+            // Rows without a map number are read and dropped, so the trial limit is never reached
+            string str_File = WriteCsv(str_Dir, Enumerable.Repeat(new[] { "", "2027-05-01", "John Smith", "", "", "" }, 5000).ToArray());
+            Timer tmr = TestHelper.OnModal<LoadDataProgressForm>(frm => TestHelper.Member<Button>(frm, "btn_Cancel").PerformClick());
+            ImportFileForm frm_Import = LoadThroughForm(str_File, "Lee");
+            tmr.Stop();
+            ImportHelper obj_Importer = TestHelper.Member<ImportHelper>(frm_Import, "obj_Importer");
+            frm_Import.Close();
+            frm_Import.Dispose();
+            Assert.InRange(obj_Importer.CurrentProgress, 0, obj_Importer.TotalProgress - 2);
+        }
+
+        [Fact]
+        public void PropertyThatFailsToImportIsReported()
+        {
+            string str_Dir = NewImportFolder();
+            TestHelper.AddCounty("Lee", new DateTime(2027, 5, 1));
+            ImportFileForm frm_Import = LoadThroughForm(WriteCsv(str_Dir, arr_Smith), "Lee");
+            // The county is deleted in another window before Import is pressed
+            Globals.obj_PropertyList.Counties.Clear();
+            TestHelper.Member<Button>(frm_Import, "btn_Import").PerformClick();
+            string str_Status = TestHelper.Member<TextBox>(frm_Import, "txt_Status").Text;
+            frm_Import.Close();
+            frm_Import.Dispose();
+            Assert.Contains("Error importing property '10-01'", str_Status);
+            Assert.Empty(Globals.obj_PropertyList.Properties);
         }
     }
 }

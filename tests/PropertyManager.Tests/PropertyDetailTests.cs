@@ -201,5 +201,57 @@ namespace PropertyManager.Tests
                 TestHelper.Close(frm_Main);
             }
         }
+
+        // Every control of a type under Parent
+        static System.Collections.Generic.IEnumerable<T> All<T>(Control Parent) where T : Control
+        {
+            foreach (Control ctl in Parent.Controls)
+            {
+                if (ctl.GetType() == typeof(T)) yield return (T)ctl;
+                foreach (T ctl_Inner in All<T>(ctl)) yield return ctl_Inner;
+            }
+        }
+
+        [Fact]
+        public void AttachingAFileOfTheSameNameAgainIsReported()
+        {
+            ThreeProperties();
+            string str_File = Path.Combine(Settings.Default.DatabaseDirectory, "deed.txt");
+            File.WriteAllText(str_File, "deed");
+            MainForm frm_Main = TestHelper.StartMainForm();
+            int int_Errors = 0;
+            // The file dialog is answered as a user types the name and presses Open
+            Timer tmr = TestHelper.OnModal<Form>(delegate (Form frm)
+            {
+                if (frm is ErrorForm)
+                {
+                    int_Errors++;
+                    frm.DialogResult = DialogResult.OK;
+                    return;
+                }
+                All<ComboBox>(frm).First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = str_File;
+                All<Button>(frm).First(b => b.Text == "Open").PerformClick();
+            });
+            try
+            {
+                frm_Main.OpenProperty(frm_Main.frm_List.obj_PropertyList.SelectFirstProperty());
+                PropertyDetailForm frm_Details = frm_Main.frm_PropertyDetails;
+                Button btn_Add = TestHelper.Find<Button>(frm_Details, "btn_AddDocument");
+                Control ctl_Page = btn_Add;
+                while (!(ctl_Page is TabPage))
+                    ctl_Page = ctl_Page.Parent;
+                ((TabControl)ctl_Page.Parent).SelectedTab = (TabPage)ctl_Page;
+                Application.DoEvents();
+                btn_Add.PerformClick();
+                btn_Add.PerformClick();
+                Assert.Equal(1, int_Errors);
+                Assert.Equal(1, TestHelper.Find<ListView>(frm_Details, "lst_Documents").Items.Count);
+            }
+            finally
+            {
+                tmr.Stop();
+                TestHelper.Close(frm_Main);
+            }
+        }
     }
 }

@@ -156,5 +156,74 @@ namespace PropertyManager.Tests
                 bmp_Page.Dispose();
             }
         }
+
+        [Fact]
+        public void RunningAReportAgainGivesTheSameTotals()
+        {
+            AddData();
+            Report obj_Report = new Report();
+            obj_Report.ReportType = "All Properties";
+            obj_Report.CountyFilter = "All";
+            obj_Report.GenerateReport();
+            obj_Report.GenerateReport();
+            Assert.Equal(4, obj_Report.ReportItems.Count);
+            Assert.Equal(4500m, obj_Report.BoughtTotal);
+            Assert.Equal(6300m, obj_Report.RedeemedTotal);
+            Assert.Equal(1800m, obj_Report.NetProfitTotal);
+        }
+
+        // Any dark pixel in rows Top to Bottom - 1
+        private static bool Ink(Bitmap bmp, int Top, int Bottom)
+        {
+            for (int y = Top; y < Bottom; y++)
+                for (int x = 0; x < bmp.Width; x++)
+                    if (bmp.GetPixel(x, y).GetBrightness() < 0.5f)
+                        return true;
+            return false;
+        }
+
+        [Fact]
+        public void PrintedReportDrawsTotalsOnceInsideTheMargin()
+        {
+            AddData();
+            ReportsForm frm_Report = OpenReport("All Properties");
+            List<Bitmap> arr_Pages = new List<Bitmap>();
+            // Room for the header and two rows: four rows take two pages, and the totals a third
+            Timer tmr = TestHelper.OnModal<PrintPreviewForm>(delegate (PrintPreviewForm frm_Preview)
+            {
+                typeof(PrintPreviewForm).GetField("int_CurrentRow", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frm_Preview, 0);
+                bool bln_More = true;
+                while (bln_More && arr_Pages.Count < 5)
+                {
+                    Bitmap bmp_Page = new Bitmap(600, 80);
+                    using (Graphics g = Graphics.FromImage(bmp_Page))
+                    {
+                        g.Clear(Color.White);
+                        PrintPageEventArgs e = new PrintPageEventArgs(g, new Rectangle(0, 0, 600, 42), new Rectangle(0, 0, 600, 80), null);
+                        typeof(PrintPreviewForm).GetMethod("PrintReport", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm_Preview, new object[] { e });
+                        bln_More = e.HasMorePages;
+                    }
+                    arr_Pages.Add(bmp_Page);
+                }
+                frm_Preview.DialogResult = DialogResult.Cancel;
+            });
+            try
+            {
+                TestHelper.Find<Button>(frm_Report, "btn_Print").PerformClick();
+                tmr.Stop();
+                Assert.Equal(3, arr_Pages.Count);
+                Assert.False(Ink(arr_Pages[0], 44, 80));
+                Assert.False(Ink(arr_Pages[1], 44, 80));
+                Assert.True(Ink(arr_Pages[2], 16, 27));
+                Assert.False(Ink(arr_Pages[2], 30, 80));
+            }
+            finally
+            {
+                frm_Report.Close();
+                frm_Report.Dispose();
+                foreach (Bitmap bmp in arr_Pages)
+                    bmp.Dispose();
+            }
+        }
     }
 }

@@ -161,6 +161,7 @@ namespace PropertyManager.CustomControls
                     {
                         br = new LinearGradientBrush(rect_Drawing, Globals.ThemeColor2, Color.Black, 90f);
                         gfx.FillPath(br, path);
+                        br.Dispose();
                     }
                 }
                 // The selection fill is painted after the hover fill, so a day that is both
@@ -171,6 +172,7 @@ namespace PropertyManager.CustomControls
                     {
                         br = new LinearGradientBrush(rect_Drawing, Globals.ThemeColor3, Color.Black, 90f);
                         gfx.FillPath(br, path);
+                        br.Dispose();
                     }
                 }
 
@@ -181,6 +183,7 @@ namespace PropertyManager.CustomControls
                 {
                     lgbr = new LinearGradientBrush(rect_Drawing, Color.FromArgb(150, Color.White), Color.FromArgb(50, Color.White), 90f);
                     gfx.FillPath(lgbr, path);
+                    lgbr.Dispose();
                 }
 
                 SortableBindingList<Alert> arr_Alerts = new SortableBindingList<Alert>();
@@ -196,7 +199,7 @@ namespace PropertyManager.CustomControls
                             rect_Drawing.Top + rect_Drawing.Height / 4,
                             rect_Drawing.Width / 4,
                             rect_Drawing.Height / 4);
-                        gfx.DrawImage(Properties.Resources.alarmclock, m);
+                        using (Bitmap bmp_Alarm = Properties.Resources.alarmclock) gfx.DrawImage(bmp_Alarm, m);
                     }
                 }
 
@@ -213,7 +216,7 @@ namespace PropertyManager.CustomControls
                                 rect_Drawing.Top + rect_Drawing.Height / 4,
                                 rect_Drawing.Width / 4,
                                 rect_Drawing.Height / 4);
-                            gfx.DrawImage(Properties.Resources.alarmclock, m);
+                            using (Bitmap bmp_Alarm = Properties.Resources.alarmclock) gfx.DrawImage(bmp_Alarm, m);
                         }
                         if (Globals.IsSameDay(obj_SalesDate.DeedApplication, obj_Date.CalendarDate) && !obj_SalesDate.DeedApplicationDone)
                         {
@@ -222,7 +225,7 @@ namespace PropertyManager.CustomControls
                                 rect_Drawing.Top + rect_Drawing.Height / 4,
                                 rect_Drawing.Width / 4,
                                 rect_Drawing.Height / 4);
-                            gfx.DrawImage(Properties.Resources.alarmclock, m);
+                            using (Bitmap bmp_Alarm = Properties.Resources.alarmclock) gfx.DrawImage(bmp_Alarm, m);
                         }
                         if (Globals.IsSameDay(obj_SalesDate.FileDeed, obj_Date.CalendarDate) && !obj_SalesDate.FileDeedDone)
                         {
@@ -231,7 +234,7 @@ namespace PropertyManager.CustomControls
                                 rect_Drawing.Top + rect_Drawing.Height / 4,
                                 rect_Drawing.Width / 4,
                                 rect_Drawing.Height / 4);
-                            gfx.DrawImage(Properties.Resources.alarmclock, m);
+                            using (Bitmap bmp_Alarm = Properties.Resources.alarmclock) gfx.DrawImage(bmp_Alarm, m);
                         }
                         if (Globals.IsSameDay(obj_SalesDate.ForeclosureDate, obj_Date.CalendarDate) && !obj_SalesDate.ForeclosureDateDone)
                         {
@@ -240,7 +243,7 @@ namespace PropertyManager.CustomControls
                                 rect_Drawing.Top + rect_Drawing.Height / 4,
                                 rect_Drawing.Width / 4,
                                 rect_Drawing.Height / 4);
-                            gfx.DrawImage(Properties.Resources.alarmclock, m);
+                            using (Bitmap bmp_Alarm = Properties.Resources.alarmclock) gfx.DrawImage(bmp_Alarm, m);
                         }
                         if (Globals.IsSameDay(obj_SalesDate.NextSalesDate, obj_Date.CalendarDate) && !obj_SalesDate.NextSalesDateDone)
                         {
@@ -249,7 +252,7 @@ namespace PropertyManager.CustomControls
                                 rect_Drawing.Top + rect_Drawing.Height / 4,
                                 rect_Drawing.Width / 4,
                                 rect_Drawing.Height / 4);
-                            gfx.DrawImage(Properties.Resources.alarmclock, m);
+                            using (Bitmap bmp_Alarm = Properties.Resources.alarmclock) gfx.DrawImage(bmp_Alarm, m);
                         }
                         if (Globals.IsSameDay(obj_SalesDate.RedemptionDate, obj_Date.CalendarDate) && !obj_SalesDate.RedemptionDateDone)
                         {
@@ -258,7 +261,7 @@ namespace PropertyManager.CustomControls
                                 rect_Drawing.Top + rect_Drawing.Height / 4,
                                 rect_Drawing.Width / 4,
                                 rect_Drawing.Height / 4);
-                            gfx.DrawImage(Properties.Resources.alarmclock, m);
+                            using (Bitmap bmp_Alarm = Properties.Resources.alarmclock) gfx.DrawImage(bmp_Alarm, m);
                         }
                         if (Globals.IsSameDay(obj_SalesDate.RegistrationDate, obj_Date.CalendarDate) && !obj_SalesDate.RegistrationDateDone)
                         {
@@ -267,7 +270,7 @@ namespace PropertyManager.CustomControls
                                 rect_Drawing.Top + rect_Drawing.Height / 4,
                                 rect_Drawing.Width / 4,
                                 rect_Drawing.Height / 4);
-                            gfx.DrawImage(Properties.Resources.alarmclock, m);
+                            using (Bitmap bmp_Alarm = Properties.Resources.alarmclock) gfx.DrawImage(bmp_Alarm, m);
                         }
                         if (Globals.IsSameDay(obj_SalesDate.PurchaseDate, obj_Date.CalendarDate) && !obj_SalesDate.PurchaseDateDone)
                         {
@@ -276,7 +279,7 @@ namespace PropertyManager.CustomControls
                                 rect_Drawing.Top + rect_Drawing.Height / 4,
                                 rect_Drawing.Width / 4,
                                 rect_Drawing.Height / 4);
-                            gfx.DrawImage(Properties.Resources.alarmclock, m);
+                            using (Bitmap bmp_Alarm = Properties.Resources.alarmclock) gfx.DrawImage(bmp_Alarm, m);
                         }
                         if (Globals.IsSameDay(obj_SalesDate.TaxDueDate, obj_Date.CalendarDate) && !obj_SalesDate.TaxDueDateDone)
                         {
@@ -285,7 +288,7 @@ namespace PropertyManager.CustomControls
                                 rect_Drawing.Top + rect_Drawing.Height / 4,
                                 rect_Drawing.Width / 4,
                                 rect_Drawing.Height / 4);
-                            gfx.DrawImage(Properties.Resources.alarmclock, m);
+                            using (Bitmap bmp_Alarm = Properties.Resources.alarmclock) gfx.DrawImage(bmp_Alarm, m);
                         }
                     }
                 }
@@ -300,6 +303,7 @@ namespace PropertyManager.CustomControls
                     //for days in the current month.
                     br = new LinearGradientBrush(rect_Drawing, Color.FromArgb(50, 255, 255, 255), Color.FromArgb(100, 0, 0, 0), 90f);
                     gfx.FillPath(br, path);
+                    br.Dispose();
                     // The shine ellipse starts a quarter height above the cell. It is clipped to
                     // the rounded cell path so that only its lower curve shows as a highlight.
                     Rectangle rect_Shine = new Rectangle(
@@ -320,6 +324,8 @@ namespace PropertyManager.CustomControls
                         90f);
                     gfx.SetClip(path);
                     gfx.FillPath(br_Shine, path_Shine);
+                    br_Shine.Dispose();
+                    path_Shine.Dispose();
                     // The clip is reset before drawing the outline and text, so that later cells
                     // are not clipped to this cell.
                     gfx.ResetClip();
@@ -334,8 +340,13 @@ namespace PropertyManager.CustomControls
                     SolidBrush br_Faded = new SolidBrush(Color.FromArgb(100, Color.White));
                     br = new LinearGradientBrush(rect_Drawing, Color.FromArgb(20, Color.White), Color.FromArgb(20, Color.White), 0f);
                     gfx.FillPath(br, path);
+                    br.Dispose();
                     gfx.DrawString(obj_Date.CalendarDate.Day.ToString(), DrawingHelper.GetTextFont(int_TextHeight, false), br_Faded, rect_Drawing, strForm);
+                    br_Faded.Dispose();
                 }
+                strForm.Dispose();
+                path.Dispose();
+                pen_Outline.Dispose();
             }
             catch (Exception ex)
             {
@@ -471,6 +482,7 @@ namespace PropertyManager.CustomControls
                 if (bln_MoveUp == true) mat_Transition.Translate((float)(rect_Background.Width * dbl_TransitionPct * -1), 0);
                 else mat_Transition.Translate((float)(rect_Background.Width * dbl_TransitionPct), 0);
                 e.Graphics.Transform = mat_Transition;
+                mat_Transition.Dispose();
                 // Only the centre calendar passes true, so arr_Dates holds just its 42 cells and
                 // hover or selection can only land on those. The neighbour panels are decoration
                 // and click areas.
@@ -480,10 +492,12 @@ namespace PropertyManager.CustomControls
                 // The side regions are stored in untransformed control coordinates. Hover and
                 // click hit-testing only runs while the timer is stopped, when the translation is
                 // zero, so these regions line up with what is on screen.
+                reg_Left.Dispose();
                 reg_Left = new Region(rect_Background);
                 PaintSingleCalendar(e.Graphics, rect_Background, dt_CurrentMonth.AddMonths(-1), false);
 
                 rect_Background = new Rectangle(Width * 7 / 8, 0, Width * 3 / 4, Height);
+                reg_Right.Dispose();
                 reg_Right = new Region(rect_Background);
                 PaintSingleCalendar(e.Graphics, rect_Background, dt_CurrentMonth.AddMonths(1), false);
 
@@ -507,10 +521,12 @@ namespace PropertyManager.CustomControls
                 LinearGradientBrush br_Fade = new LinearGradientBrush(new Rectangle(Width * 7 / 8 + 1, 0, Width / 8 + 2, Height),
                     Color.FromArgb(0, 0, 0, 0), Color.Black, 0f);
                 e.Graphics.FillRectangle(br_Fade, new Rectangle(Width * 7 / 8 + 1, 0, Width / 8, Height));
+                br_Fade.Dispose();
 
                 rect_Fade = new Rectangle(0, 0, Width / 8, Height);
                 br_Fade = new LinearGradientBrush(rect_Fade, Color.Black, Color.FromArgb(0, 0, 0, 0), 0f);
                 e.Graphics.FillRectangle(br_Fade, new Rectangle(0, 0, Width / 8 - 1, Height));
+                br_Fade.Dispose();
             }
             catch (Exception ex)
             {

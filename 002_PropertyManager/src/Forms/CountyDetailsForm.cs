@@ -241,6 +241,9 @@ namespace PropertyManager.Forms
             {
                 FillStateDropdown();
                 FillData();
+                // FillData has closed the form when the county was not found.
+                if (obj_County == null)
+                    return;
                 FillSalesDates();
                 DataChanged(false);
             }
@@ -389,6 +392,7 @@ namespace PropertyManager.Forms
                     //Refill the sales date list
                     FillSalesDates();
                 }
+                frm.Dispose();
             }
             catch (Exception ex)
             {
@@ -418,6 +422,8 @@ namespace PropertyManager.Forms
                     if (MessageBox.Show("Are you sure you wish to delete this county?", "Delete County?", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
                         DatabaseHelper.DeleteCountyByID(obj_County.GUID);
+                        // A deleted county is not offered for saving while the form closes.
+                        bln_Dirty = false;
                         this.Close();
                     }
                 }

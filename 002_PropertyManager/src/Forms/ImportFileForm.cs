@@ -80,7 +80,7 @@ namespace PropertyManager.Forms
                 frm_Progress.obj_Importer.Strike = chk_Strike.Checked;
                 frm_Progress.StartPosition = FormStartPosition.CenterScreen;
                 frm_Progress.ShowDialog();
-                // The progress form may close while the loader still waits in a message box
+                // After a Cancel the loader may still be finishing its row
                 frm_Progress.thread_Import.Join();
 
                 obj_Importer = frm_Progress.obj_Importer;

@@ -48,9 +48,8 @@ namespace PropertyManager.Forms
                 frm_Register.Show();
             }
 
-            // Any state other than Running closes the form, including the thread finishing or
-            // being blocked in WaitSleepJoin.
-            if (!(thread_Import.ThreadState == ThreadState.Running))
+            // The form closes once the import thread has finished.
+            if (!thread_Import.IsAlive)
                 this.Close();
         }
 
@@ -58,6 +57,7 @@ namespace PropertyManager.Forms
 
         private void btn_Cancel_Click(object sender, EventArgs e)
         {
+            obj_Importer.Cancel = true;
             this.Close();
         }
     }

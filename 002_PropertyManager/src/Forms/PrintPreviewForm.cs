@@ -437,6 +437,10 @@ namespace PropertyManager.Forms
 					}
 				}
 				lbl_Page.Text = int_CurrentPage.ToString() + " of " + int_TotalPages.ToString();
+				myFontTitle.Dispose();
+				myFontHeading.Dispose();
+				myFontRegular.Dispose();
+				sfCenter.Dispose();
 			}
 			catch (Exception ex)
 			{
@@ -559,14 +563,14 @@ namespace PropertyManager.Forms
 								rect = new Rectangle(e.MarginBounds.Left + int_X, e.MarginBounds.Y + int_Y,
 									int_ColumnWidth, int_RowHeight);
 								e.Graphics.DrawRectangle(Pens.Black, rect);
-								string str = this.dg_Properties[dgvc.Index, dgvr.Index].Value.ToString();
+								string str = Convert.ToString(this.dg_Properties[dgvc.Index, dgvr.Index].Value);
 								// Values that look numeric are right-aligned, and all other values
 								// are left-aligned.
 								if (Globals.IsNumeric(str))
 									sfCenter.Alignment = StringAlignment.Far;
 								else
 									sfCenter.Alignment = StringAlignment.Near;
-								e.Graphics.DrawString(this.dg_Properties[dgvc.Index,dgvr.Index].Value.ToString(), myFontRegular, 
+								e.Graphics.DrawString(str, myFontRegular, 
 									Brushes.Black, rect, sfCenter);
 								int_X += int_ColumnWidth;
 								int_NumberOfVisibleCells++;
@@ -689,11 +693,15 @@ namespace PropertyManager.Forms
 				}
 
 				//DRAW THE TOTALS ROW
+				// The totals row goes on the last page only, and a full last page leaves it for a page of
+				// its own.
+				if (int_Y + int_RowHeight > e.MarginBounds.Height)
+					e.HasMorePages = true;
 				int_X = 0;
 				int_NumberOfVisibleCells = 0;
 				foreach (DataGridViewColumn dgvc in dg_Properties.Columns)
 				{
-					if (dgvc.Visible)
+					if (dgvc.Visible && !e.HasMorePages)
 					{
 						int int_ColumnWidth = e.MarginBounds.Width * dgvc.Width / dg_Properties.Width;
 						rect = new Rectangle(e.MarginBounds.Left + int_X, e.MarginBounds.Y + int_Y,
@@ -827,12 +835,12 @@ namespace PropertyManager.Forms
 								rect = new Rectangle(e.MarginBounds.Left + int_X, e.MarginBounds.Y + int_Y,
 									int_ColumnWidth, int_RowHeight);
 								e.Graphics.DrawRectangle(Pens.Black, rect);
-								string str = dg_Properties[dgvc.Index, dgvr.Index].Value.ToString();
+								string str = Convert.ToString(dg_Properties[dgvc.Index, dgvr.Index].Value);
 								if (Globals.IsNumeric(str))
 									sfCenter.Alignment = StringAlignment.Far;
 								else
 									sfCenter.Alignment = StringAlignment.Near;
-								e.Graphics.DrawString(this.dg_Properties[dgvc.Index,dgvr.Index].Value.ToString(), myFontRegular, 
+								e.Graphics.DrawString(str, myFontRegular, 
 									Brushes.Black, rect, sfCenter);
 								int_X += int_ColumnWidth;
 								int_NumberOfVisibleCells++;
@@ -993,6 +1001,7 @@ namespace PropertyManager.Forms
 			{
 				RefreshPreview();
 			}
+			frm.Dispose();
 		}
 		#endregion
 

@@ -45,11 +45,11 @@ namespace PropertyManager.Objects
         {
             get 
             {
-                // Only stored digits are formatted, e.g. "5551234567" gives "(555) 123-4567"; any
-                // other text is returned as entered.
-                if (Globals.IsNumeric(str_Phone))
+                // Only ten stored digits are formatted, e.g. "5551234567" gives "(555) 123-4567";
+                // any other text is returned as entered.
+                if (Globals.IsNumeric(str_Phone) && str_Phone.Length == 10)
                 {
-                    return Convert.ToInt64(str_Phone).ToString("(###) ###-####");
+                    return Convert.ToInt64(str_Phone).ToString("(000) 000-0000");
                 }
                 else
                 {

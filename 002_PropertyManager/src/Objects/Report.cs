@@ -98,8 +98,11 @@ namespace PropertyManager.Objects
 			}
 			bool bln_FilterMatched = false;
 
-			// Totals are added onto the running fields and are never reset, so calling this twice
-			// on one instance doubles them even though the item list is rebuilt.
+			// Totals start again from zero with the item list, so a second run on one instance
+			// gives the same sums as a first.
+			dbl_BoughtTotal = 0;
+			dbl_RedeemedTotal = 0;
+			dbl_NetProfitTotal = 0;
 			foreach (PropertyManager.Objects.Property obj_Property in PropertyManager.Utilities.Globals.obj_PropertyList.Properties)
 			{
 				//This could be more clean, but this is clearer

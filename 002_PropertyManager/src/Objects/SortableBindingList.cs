@@ -51,9 +51,9 @@ namespace PropertyManager.Objects
                         object value1 = current == null ? null : prop.GetValue(current);
                         object value2 = next == null ? null : prop.GetValue(next);
                         int result;
-                        // A null value counts as smaller even when both are null, so this
-                        // comparison is not symmetric for two nulls.
-                        if (value1 == null) { result = -1; }
+                        // A null value counts as smaller than any other value, and two nulls
+                        // compare equal.
+                        if (value1 == null) { result = value2 == null ? 0 : -1; }
                         else if (value2 == null) { result = 1; }
                         else
                         {
@@ -98,7 +98,7 @@ namespace PropertyManager.Objects
                     object value1 = lhs == null ? null : sortProperty.GetValue(lhs);
                     object value2 = rhs == null ? null : sortProperty.GetValue(rhs);
                     int result;
-                    if (value1 == null) { result = -1; }
+                    if (value1 == null) { result = value2 == null ? 0 : -1; }
                     else if (value2 == null) { result = 1; }
                     else
                     {

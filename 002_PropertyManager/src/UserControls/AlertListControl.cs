@@ -123,6 +123,8 @@ namespace PropertyManager.UserControls
 
             Pen outline = Pens.SteelBlue;
             e.Graphics.DrawPath(outline, rounded);
+            fill.Dispose();
+            rounded.Dispose();
         }
         private void dg_Alerts_DoubleClick(object sender, EventArgs e)
         {

@@ -26,11 +26,12 @@ namespace PropertyManager.UserControls
             base.OnPaint(pevent);
             // Draw the controls to the buffer.
             Rectangle rm = pevent.ClipRectangle;
-            Graphics.FromImage(this.buffer).Clear(SystemColors.Control);
+            using (Graphics g = Graphics.FromImage(this.buffer))
+                g.Clear(SystemColors.Control);
             // A zero-width or zero-height clip area is skipped, so only the cleared buffer is
             // copied.
             if(rm.Width>0&&rm.Height>0)
-                this.DrawToBitmap(this.buffer, new Rectangle(0, 0, this.Width, rm.Height));
+                this.DrawToBitmap(this.buffer, new Rectangle(0, 0, this.Width, this.Height));
             // Copy the buffer to the control.
             pevent.Graphics.DrawImageUnscaled(buffer, 0, 0);
             // And reenable the control's own paint methods.
@@ -46,7 +47,10 @@ namespace PropertyManager.UserControls
                 base.OnResize(e);
                 // The buffer is rebuilt at the control's new size on every resize, so it always
                 // matches the client area that OnPaint copies.
+                Bitmap oldBuffer = buffer;
                 buffer = new Bitmap(this.Width, this.Height);
+                if (oldBuffer != null)
+                    oldBuffer.Dispose();
             }
             catch { }
         }

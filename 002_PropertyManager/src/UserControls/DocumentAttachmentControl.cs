@@ -77,23 +77,30 @@ namespace PropertyManager.UserControls
 
         private void btn_AddDocument_Click(object sender, EventArgs e)
         {
-            OpenFileDialog ofd = new OpenFileDialog();
-
-            ofd.Title = "Select file to attach";
-            if (ofd.ShowDialog() == DialogResult.OK)
+            try
             {
-                string strDocuments = Properties.Settings.Default.DocumentDirectory + "\\" + obj_CurrentProperty.GUID;
-                if (!Directory.Exists(strDocuments))
-                    Directory.CreateDirectory(strDocuments);
+                OpenFileDialog ofd = new OpenFileDialog();
 
-                FileInfo objFile = new FileInfo(ofd.FileName);
+                ofd.Title = "Select file to attach";
+                if (ofd.ShowDialog() == DialogResult.OK)
+                {
+                    string strDocuments = Properties.Settings.Default.DocumentDirectory + "\\" + obj_CurrentProperty.GUID;
+                    if (!Directory.Exists(strDocuments))
+                        Directory.CreateDirectory(strDocuments);
 
-                // Throws if a file of the same name is already attached, because File.Copy without
-                // the overwrite flag never replaces an existing file. This handler has no
-                // try/catch, unlike the open and delete handlers.
-                File.Copy(objFile.FullName, strDocuments + "\\" + objFile.Name);
-                // The list is reloaded from disk after each add or delete, not edited in place.
-                FillAttachedFiles(obj_CurrentProperty);
+                    FileInfo objFile = new FileInfo(ofd.FileName);
+
+                    // Throws if a file of the same name is already attached, because File.Copy without
+                    // the overwrite flag never replaces an existing file; the error is reported below.
+                    File.Copy(objFile.FullName, strDocuments + "\\" + objFile.Name);
+                    // The list is reloaded from disk after each add or delete, not edited in place.
+                    FillAttachedFiles(obj_CurrentProperty);
+                }
+                ofd.Dispose();
+            }
+            catch (Exception ex)
+            {
+                Utilities.Globals.ThrowError(ex, System.Reflection.MethodBase.GetCurrentMethod().Name);
             }
         }
 

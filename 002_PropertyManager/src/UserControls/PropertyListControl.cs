@@ -1394,6 +1394,8 @@ namespace PropertyManager.UserControls
             LinearGradientBrush backgroundBrush = new LinearGradientBrush(CtClientRectangle, Color.White, Color.White, 90f);
             e.Graphics.FillPath(backgroundBrush, path);
             e.Graphics.DrawPath(Pens.SteelBlue, path);
+            backgroundBrush.Dispose();
+            path.Dispose();
         }
 
         private void dg_PropertyList_Click(object sender, EventArgs e)
@@ -1440,6 +1442,7 @@ namespace PropertyManager.UserControls
                     Rectangle rectangle = e.ClipBounds;
 
                     LinearGradientBrush brushBackground = new LinearGradientBrush(rectangle, c, Color.White, 90);
+                    brushBackground.Dispose();
 
                     e.CellStyle.BackColor = c;
 
@@ -1665,8 +1668,11 @@ namespace PropertyManager.UserControls
 
                     if (!frm_Photo.Visible)
                     {
-                        // A new form is created for each show, and the old hidden one is not
-                        // disposed here.
+                        // A new form is created for each show, and the old hidden one is
+                        // disposed here with its image.
+                        if (frm_Photo.BackgroundImage != null)
+                            frm_Photo.BackgroundImage.Dispose();
+                        frm_Photo.Dispose();
                         frm_Photo = new PhotoPopupForm();
                         frm_Photo.Owner = ParentForm;
                         frm_Photo.Visible = true;
@@ -1855,6 +1861,7 @@ namespace PropertyManager.UserControls
             {
                 RefreshGrid();
             }
+            frm_Chooser.Dispose();
         }
 
         /// <summary>
@@ -1939,6 +1946,8 @@ namespace PropertyManager.UserControls
                             int_LeftPoint += curCol.Width;
                     }
                 }
+                myFont.Dispose();
+                drawFormat.Dispose();
             }
             catch
             { }

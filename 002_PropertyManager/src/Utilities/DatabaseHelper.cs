@@ -418,9 +418,8 @@ namespace PropertyManager.Utilities
         }
 
         /// <summary>
-        /// A new county is stored as the object passed in. An existing county takes only the name,
-        /// office, contact, sale, ad, web site and registration fields; OTC, bid, payment, check,
-        /// notes and sale-date fields keep their old values.
+        /// A new county is stored as the object passed in. An existing county takes every field
+        /// that the string overload stores; its sale dates keep their old values.
         /// </summary>
         public static String UpsertCounty(County obj_SaveCounty)
         {
@@ -443,6 +442,12 @@ namespace PropertyManager.Utilities
             county.NewspaperAd = obj_SaveCounty.NewspaperAd;
             county.WebSite = obj_SaveCounty.WebSite;
             county.RegistrationRequired = obj_SaveCounty.RegistrationRequired;
+            county.OTCSales = obj_SaveCounty.OTCSales;
+            county.BidMethod = obj_SaveCounty.BidMethod;
+            county.MakeCheckTo = obj_SaveCounty.MakeCheckTo;
+            county.OTCContact = obj_SaveCounty.OTCContact;
+            county.Notes = obj_SaveCounty.Notes;
+            county.PaymentType = obj_SaveCounty.PaymentType;
 
             return county.GUID;
         }

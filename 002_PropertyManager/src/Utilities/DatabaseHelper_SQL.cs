@@ -83,16 +83,15 @@ namespace PropertyManager.Utilities
 
         public static void RunCommand(string SQLCommand)
         {
+            SqlCeConnection oConn = new SqlCeConnection(GetConnectionString());
             try
             {
-                SqlCeConnection oConn = new SqlCeConnection(GetConnectionString());
                 SqlCeCommand oCmd = new SqlCeCommand(SQLCommand, oConn);
 
                 // The connection must be opened before ExecuteNonQuery, because a command does not
                 // open its own connection.
                 oConn.Open();
                 oCmd.ExecuteNonQuery();
-                oConn.Close();
             }
             catch (Exception ex)
             {
@@ -101,13 +100,17 @@ namespace PropertyManager.Utilities
                 // that nothing was written.
                 Globals.ThrowError(ex, "RunCommand: " + SQLCommand);
             }
+            finally
+            {
+                oConn.Close();
+            }
         }
 
         private static void RunCommandWithParameters(string SQLCommand, params SqlCeParameter[] Parameters)
         {
+            SqlCeConnection oConn = new SqlCeConnection(GetConnectionString());
             try
             {
-                SqlCeConnection oConn = new SqlCeConnection(GetConnectionString());
                 SqlCeCommand oCmd = new SqlCeCommand(SQLCommand, oConn);
                 // Parameter names added here must match the @ placeholders in SQLCommand. A
                 // placeholder with no matching parameter makes ExecuteNonQuery throw.
@@ -115,21 +118,24 @@ namespace PropertyManager.Utilities
 
                 oConn.Open();
                 oCmd.ExecuteNonQuery();
-                oConn.Close();
             }
             catch (Exception ex)
             {
                 string err = ex.Message;
                 Globals.ThrowError(ex, "RunCommand: " + SQLCommand);
             }
+            finally
+            {
+                oConn.Close();
+            }
         }
 
         public static int RunCommandWithIdentity(string SQLCommand)
         {
             int ID = 0;
+            SqlCeConnection oConn = new SqlCeConnection(GetConnectionString());
             try
             {
-                SqlCeConnection oConn = new SqlCeConnection(GetConnectionString());
                 SqlCeCommand oCmd = new SqlCeCommand(SQLCommand, oConn);
                 // @@IDENTITY is read on the same open connection right after the insert. Running
                 // it on another connection, or after Close, would not return the id this insert
@@ -138,16 +144,19 @@ namespace PropertyManager.Utilities
 
                 oConn.Open();
                 oCmd.ExecuteNonQuery();
-                // The new row's identity is converted to int. If any step throws, the method
-                // returns 0 and no error is raised, so callers must treat 0 as "no id".
+                // The new row's identity is converted to int. If any step throws, the error is
+                // reported and the method returns 0, so callers must treat 0 as "no id".
                 ID = Convert.ToInt32(oCmdScope.ExecuteScalar());
-                oConn.Close();
                 return ID;
             }
             catch (Exception ex)
             {
                 string err = ex.Message;
-                
+                Globals.ThrowError(ex, "RunCommand: " + SQLCommand);
+            }
+            finally
+            {
+                oConn.Close();
             }
             return ID;
         }
@@ -155,9 +164,9 @@ namespace PropertyManager.Utilities
         private static int RunCommandWithIdentityAndParameters(string SQLCommand, params SqlCeParameter[] Parameters)
         {
             int ID = 0;
+            SqlCeConnection oConn = new SqlCeConnection(GetConnectionString());
             try
             {
-                SqlCeConnection oConn = new SqlCeConnection(GetConnectionString());
                 SqlCeCommand oCmd = new SqlCeCommand(SQLCommand, oConn);
                 oCmd.Parameters.AddRange(Parameters);
                 // The identity query must stay on oConn and run after ExecuteNonQuery. Its value
@@ -166,29 +175,50 @@ namespace PropertyManager.Utilities
 
                 oConn.Open();
                 oCmd.ExecuteNonQuery();
-                // Returns 0 when the insert or the identity read throws. In that case nothing is
-                // reported through Globals.ThrowError.
+                // Returns 0 when the insert or the identity read throws, after reporting the error
+                // through Globals.ThrowError.
                 ID = Convert.ToInt32(oCmdScope.ExecuteScalar());
-                oConn.Close();
                 return ID;
             }
             catch (Exception ex)
             {
                 string err = ex.Message;
-
+                Globals.ThrowError(ex, "RunCommand: " + SQLCommand);
+            }
+            finally
+            {
+                oConn.Close();
             }
             return ID;
         }
 
         public static DataSet GetFilteredPropertyList(string County, string PropertyDate, string MapNumber, string OwnerName, string Description, bool Interested, bool Struck, bool OwnerAtProperty, bool ImprovementValue)
         {
-            // Both filter values are wrapped in % wildcards, so a blank argument becomes "%%" and
-            // matches any non-null value. For example, County "Lee" becomes "%Lee%", which also
-            // matches "Leeds". Only County and MapNumber are bound into the query.
-            string query = "SELECT P.*, C.CountyName FROM PropertyData AS P LEFT OUTER JOIN County AS C ON C.ID =P.CountyId where C.CountyName like @County and P.MapNumber like @MapNumber";
-            return RunQueryWithParameters(query,
-                CreateParameter("@County", "%" + County + "%"),
-                CreateParameter("@MapNumber", "%" + MapNumber + "%"));
+            // The text filter values are wrapped in % wildcards, so a blank argument becomes "%%"
+            // and matches any non-null value. For example, County "Lee" becomes "%Lee%", which also
+            // matches "Leeds". PropertyDate, Description and OwnerAtProperty have no column in
+            // PropertyData and are not bound into the query.
+            string query = "SELECT P.*, C.CountyName FROM PropertyData AS P LEFT OUTER JOIN County AS C ON C.ID =P.CountyId where C.CountyName like @County and P.MapNumber like @MapNumber and P.OwnerName like @OwnerName";
+            List<SqlCeParameter> parameters = new List<SqlCeParameter>();
+            parameters.Add(CreateParameter("@County", "%" + County + "%"));
+            parameters.Add(CreateParameter("@MapNumber", "%" + MapNumber + "%"));
+            parameters.Add(CreateParameter("@OwnerName", "%" + OwnerName + "%"));
+            if (Interested)
+            {
+                query += " and P.Interested like @Interested";
+                parameters.Add(CreateParameter("@Interested", "%interest%"));
+            }
+            if (Struck)
+            {
+                query += " and P.Struck like @Struck";
+                parameters.Add(CreateParameter("@Struck", "yes"));
+            }
+            if (ImprovementValue)
+            {
+                query += " and P.ImprovementValue > @ImprovementValue";
+                parameters.Add(CreateParameter("@ImprovementValue", 0));
+            }
+            return RunQueryWithParameters(query, parameters.ToArray());
         }
 
         public static DataSet GetAllCounties()

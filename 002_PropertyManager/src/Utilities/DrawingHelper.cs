@@ -109,8 +109,9 @@ namespace PropertyManager.Utilities
             gfx.SmoothingMode = SmoothingMode.HighQuality;
             // The corner diameter is a quarter of the height, so a 40-pixel-high control gets
             // 10-pixel corners.
-            GraphicsPath gpath = GetRoundedRectangle( bounds, bounds.Height / 4 );
-            gfx.DrawPath( new Pen( Color.FromArgb( 100, 255, 255, 255 ), 4 ), gpath );
+            using (GraphicsPath gpath = GetRoundedRectangle( bounds, bounds.Height / 4 ))
+            using (Pen pen = new Pen( Color.FromArgb( 100, 255, 255, 255 ), 4 ))
+                gfx.DrawPath( pen, gpath );
         }
 
         private static void DrawGrip(Graphics gfx, Rectangle bounds)
@@ -120,6 +121,7 @@ namespace PropertyManager.Utilities
 
             LinearGradientBrush br = new LinearGradientBrush(bounds, colFrom, colTo, 45);
             gfx.FillEllipse(br, bounds);
+            br.Dispose();
         }
 
         /// <summary>
@@ -167,6 +169,8 @@ namespace PropertyManager.Utilities
             GraphicsPath bgPathLabelPage = DrawingHelper.GetRoundedRectangle(rectLabelPage, 10);
             SolidBrush bgBrushLabelPage = new SolidBrush(Color.White);
             gfx.FillPath(bgBrushLabelPage, bgPathLabelPage);
+            bgBrushLabelPage.Dispose();
+            bgPathLabelPage.Dispose();
         }
         /// <summary>
         /// Draws three horizontal bands: a quarter fading from transparent to white, a white middle
@@ -183,10 +187,12 @@ namespace PropertyManager.Utilities
             rectTop = new Rectangle(0, 0, bounds.Width, (bounds.Height / 4) + 1);
             br = new LinearGradientBrush(rectTop, Color.Transparent, Color.White, 90);
             gfx.FillRectangle(br, rectTop);
+            br.Dispose();
 
             rectTop = new Rectangle(0, bounds.Height / 4, bounds.Width, (bounds.Height / 2) + 1);
             br = new LinearGradientBrush(rectTop, Color.White, Color.White, 90);
             gfx.FillRectangle(br, rectTop);
+            br.Dispose();
 
 
             Rectangle rectBottom = new Rectangle(0, (bounds.Height * 3) / 4, bounds.Width, bounds.Height / 4);
@@ -194,6 +200,7 @@ namespace PropertyManager.Utilities
             // from wrapping back to the start colour.
             br = new LinearGradientBrush(new Rectangle(rectBottom.X, rectBottom.Y, rectBottom.Width, rectBottom.Height + 1), Color.White, Color.Transparent, 90);
             gfx.FillRectangle(br, rectBottom);
+            br.Dispose();
         }
         
         public static void DrawSplitter_Old(Graphics gfx, Rectangle bounds, bool VerticalSplitter)
@@ -318,6 +325,7 @@ namespace PropertyManager.Utilities
             gfx.FillRectangle(br, imgRect);
 
             gfx.Dispose();
+            br.Dispose();
 
             return bmp;
         }

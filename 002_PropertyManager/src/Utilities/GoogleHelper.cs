@@ -23,9 +23,8 @@ namespace PropertyManager.Utilities
 				URL += "&maptype=satellite";
 			else
 				URL += "&maptype=map";
-			// The address is put into the URL without encoding, so spaces or & in it pass straight
-			// through to the query string.
-			URL += "&markers=color:red|" + Address + "&sensor=false";
+			// The address is encoded, so spaces, & or # in it stay part of the marker.
+			URL += "&markers=color:red|" + System.Uri.EscapeDataString(Address) + "&sensor=false";
 			return URL;
 		}
 		/// <summary>

@@ -13,17 +13,15 @@ namespace PropertyManager.Utilities
             try
             {
                 WebRequest webRequest = WebRequest.Create(URL);
-                WebResponse webResponse = webRequest.GetResponse();
-
-                Stream oStream = webResponse.GetResponseStream();
-
-                // Stream.Length throws on non-seekable network streams. The buffer is one byte
-                // shorter than the stream, and a single Read call may return fewer bytes than
-                // requested.
-                byte[] content = new byte[oStream.Length - 1];
-                oStream.Read(content, 0, Convert.ToInt32(oStream.Length - 1));
-
-                return content;
+                using (WebResponse webResponse = webRequest.GetResponse())
+                using (Stream oStream = webResponse.GetResponseStream())
+                using (MemoryStream content = new MemoryStream())
+                {
+                    // The whole stream is copied, since a network stream has no Length and one
+                    // Read may return only part of it.
+                    oStream.CopyTo(content);
+                    return content.ToArray();
+                }
             }
             catch (Exception ex)
             {
@@ -37,13 +35,10 @@ namespace PropertyManager.Utilities
         {
             try
             {
-                // Writes to whatever str_URL holds at that moment, which is before it is
-                // reassigned on the next line.
                 System.IO.File.WriteAllText(str_URL, Source);
-                str_URL = "C:\\Users\\sampleuser\\Desktop\\GStreetView_demo\\Test.html";
                 byte[] pix = DownloadData(str_URL);
-                File.WriteAllBytes(DestinationPath, pix);
-                File.WriteAllBytes("c:\\temp\\test.html", pix); 
+                if (pix != null)
+                    File.WriteAllBytes(DestinationPath, pix);
 
                     
             }catch(Exception ex)
@@ -83,29 +78,31 @@ namespace PropertyManager.Utilities
         {
 
             int height = 1280;
-            int width = 1024;
+            int width = int_Width;
             try
             {
                 if (obj_Browser.Document == null)
                     return;
 
-                // ShowDialog blocks until the user closes the form. The capture happens only after
-                // that.
+                // Show does not block, so the capture follows straight away.
                 Form frm = new Form();
                 frm.Controls.Add(obj_Browser);
                 obj_Browser.Dock = DockStyle.Fill;
-                frm.ShowDialog();
+                frm.Show();
                 
-                // Size takes (width, height), so the variables are passed in swapped order. The
-                // result is a bitmap 1280 wide by 1024 high, and int_Width is not used.
-                obj_Browser.Size = new Size(height, width);
+                // The image is int_Width wide by 1280 high.
+                obj_Browser.Size = new Size(width, height);
 
-                Bitmap bmp = new Bitmap(height, width);
+                Bitmap bmp = new Bitmap(width, height);
                 obj_Browser.DrawToBitmap(bmp, new Rectangle(0, 0, bmp.Width, bmp.Height));
                 bmp.Save(str_SaveFile);
+                bmp.Dispose();
 
-                // Dropping the reference means a second Navigated event finds it null, and
-                // Globals.ThrowError reports that error.
+                // The handler is unhooked before the reference is dropped, so a second Navigated
+                // event (e.g. for a frame) does not reach the null field. Disposing the form also
+                // disposes the browser it hosts.
+                obj_Browser.Navigated -= new WebBrowserNavigatedEventHandler(obj_Browser_Navigated);
+                frm.Dispose();
                 obj_Browser = null;
                 if (File.Exists(str_URL))
                     File.Delete(str_URL);

@@ -61,6 +61,10 @@ namespace PropertyManager.Utilities
         /// reached. A caller can read it to start an upgrade.
         /// </summary>
         private bool bln_Upgrade = false;
+        /// <summary>
+        /// Set from another thread to stop a running load before its next row.
+        /// </summary>
+        private volatile bool bln_Cancel = false;
 
         public int CurrentProgress
         {
@@ -217,6 +221,19 @@ namespace PropertyManager.Utilities
             }
         }
 
+        public bool Cancel
+        {
+            get
+            {
+                return bln_Cancel;
+            }
+
+            set
+            {
+                bln_Cancel = value;
+            }
+        }
+
         /// <summary>
         /// Chooses the reader from the file extension. The comparison is case-sensitive, so ".XLS"
         /// or ".CSV" falls through to the exception. A path that does not exist does nothing and
@@ -347,7 +364,7 @@ namespace PropertyManager.Utilities
                         // Data starts on the line after the header, and it runs to the end of the
                         // file, blank lines included. A blank line yields a record with no map
                         // number, which is then dropped.
-                        for (int i = (headerIndex + 1); i < int_TotalProgress; i++)
+                        for (int i = (headerIndex + 1); i < int_TotalProgress && !bln_Cancel; i++)
                         {                            
                             bool bln_DateError = false;
 
@@ -598,13 +615,15 @@ namespace PropertyManager.Utilities
                                         }
                                         else if (entryField == "Sales Date")
                                         {
-                                            // A successful parse overrides the SalesDate default.
-                                            // bln_ValidProperty is declared outside the row loop
-                                            // and never reset, so once any row has a good sale
-                                            // date, every later row counts as valid.
+                                            // A successful parse overrides the SalesDate default,
+                                            // and an empty cell keeps it. bln_ValidProperty is
+                                            // declared outside the row loop and never reset, so
+                                            // once any row has a good sale date, every later row
+                                            // counts as valid.
                                             try
                                             {
-                                                current_property.SalesDate = Convert.ToDateTime(current);
+                                                if (current.Trim() != "")
+                                                    current_property.SalesDate = Convert.ToDateTime(current);
                                                 bln_ValidProperty = true;
                                             }
                                             catch (Exception exc)
@@ -824,11 +843,11 @@ namespace PropertyManager.Utilities
                         return;
                     }
 
-                    Workbook book = WorkbookDecoder.Decode(new MemoryStream(b));
-
-                    // The workbook has been decoded from an in-memory copy of the stream, so the
-                    // document can be closed before the cells are read.
+                    // The workbook is decoded from an in-memory copy of the stream, so the
+                    // document is closed first, even when the decoder then throws.
                     doc.Close();
+
+                    Workbook book = WorkbookDecoder.Decode(new MemoryStream(b));
 
                     Worksheet sheet = book.Worksheets[0];
 
@@ -845,7 +864,8 @@ namespace PropertyManager.Utilities
                     // Get headers to decide how to map columns
                     string current = "1";
 
-                    // Scans a fixed 200 columns and records only the header cells that are filled.
+                    // Scans a fixed 200 columns. An empty header cell between filled ones is kept
+                    // as "", so each header stays at its column's index.
                     for (int column = 0; column < 200; column++)
                     {
                         if (sheet.Cells[headerIndex, totalCells].Value != null)
@@ -854,9 +874,13 @@ namespace PropertyManager.Utilities
 
                             arr_Headers.Add(current.ToLower().Trim());
                         }
+                        else
+                            arr_Headers.Add("");
 
                         totalCells++;
                     }
+                    while (arr_Headers.Count > 0 && arr_Headers[arr_Headers.Count - 1] == "")
+                        arr_Headers.RemoveAt(arr_Headers.Count - 1);
 
                     if (arr_Headers.Count == 0)
                     {
@@ -923,7 +947,7 @@ namespace PropertyManager.Utilities
 
 
                         // i is the zero-based data row. The sheet row is i + headerIndex + 1.
-                        for (int i = 0; i < int_TotalProgress; i++)
+                        for (int i = 0; i < int_TotalProgress && !bln_Cancel; i++)
                         {
                             bool bln_DateError = false;
 
@@ -1132,8 +1156,10 @@ namespace PropertyManager.Utilities
                                                 try
                                                 {
                                                     // The date comes from the cell's own date value, not
-                                                    // from the trimmed text.
-                                                    current_property.SalesDate = sheet.Cells[i + headerIndex + 1, j].DateTimeValue;
+                                                    // from the trimmed text. An empty cell keeps the
+                                                    // SalesDate default.
+                                                    if (current != "")
+                                                        current_property.SalesDate = sheet.Cells[i + headerIndex + 1, j].DateTimeValue;
                                                     bln_ValidProperty = true;
                                                 }
                                                 catch (Exception exc)
@@ -1316,12 +1342,12 @@ namespace PropertyManager.Utilities
                     // Open stream
                     byte[] b = doc.GetStreamData("Workbook");
 
+                    doc.Close();
+
                     if (b == null)
                         return;
 
                     Workbook book = WorkbookDecoder.Decode(new MemoryStream(b));
-
-                    doc.Close();
 
                     Worksheet sheet = book.Worksheets[0];
 
@@ -1767,15 +1793,15 @@ namespace PropertyManager.Utilities
                         }
 
                         // The map number is recorded only after a successful save. A property that
-                        // throws is skipped silently by the empty catch and does not count for
+                        // throws is skipped with an error line in the status and does not count for
                         // striking.
                         DatabaseHelper.UpsertPropertyWithSalesDate(prop, true, bln_Overwrite);
                         arr_MapNumbers.Add(prop.MapNumber);
                     }
                 }
-                catch
+                catch (Exception exc)
                 {
-
+                    str_Status += "\r\nError importing property '" + prop.MapNumber + "': '" + exc.Message + "'...";
                 }
             }
 

@@ -202,16 +202,6 @@ namespace PropertyManager.Tests
             }
         }
 
-        // Every control of a type under Parent
-        static System.Collections.Generic.IEnumerable<T> All<T>(Control Parent) where T : Control
-        {
-            foreach (Control ctl in Parent.Controls)
-            {
-                if (ctl.GetType() == typeof(T)) yield return (T)ctl;
-                foreach (T ctl_Inner in All<T>(ctl)) yield return ctl_Inner;
-            }
-        }
-
         [Fact]
         public void AttachingAFileOfTheSameNameAgainIsReported()
         {
@@ -220,18 +210,12 @@ namespace PropertyManager.Tests
             File.WriteAllText(str_File, "deed");
             MainForm frm_Main = TestHelper.StartMainForm();
             int int_Errors = 0;
-            // The file dialog is answered as a user types the name and presses Open
-            Timer tmr = TestHelper.OnModal<Form>(delegate (Form frm)
+            Timer tmr_Error = TestHelper.OnModal<ErrorForm>(delegate (ErrorForm frm)
             {
-                if (frm is ErrorForm)
-                {
-                    int_Errors++;
-                    frm.DialogResult = DialogResult.OK;
-                    return;
-                }
-                All<ComboBox>(frm).First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = str_File;
-                All<Button>(frm).First(b => b.Text == "Open").PerformClick();
+                int_Errors++;
+                frm.DialogResult = DialogResult.OK;
             });
+            Timer tmr = TestHelper.AnswerFileDialog(str_File);
             try
             {
                 frm_Main.OpenProperty(frm_Main.frm_List.obj_PropertyList.SelectFirstProperty());
@@ -250,6 +234,7 @@ namespace PropertyManager.Tests
             finally
             {
                 tmr.Stop();
+                tmr_Error.Stop();
                 TestHelper.Close(frm_Main);
             }
         }

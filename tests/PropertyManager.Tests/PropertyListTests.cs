@@ -44,25 +44,6 @@ namespace PropertyManager.Tests
                 Application.DoEvents();
         }
 
-        /// <summary>
-        /// Answers Mono's open/save file dialog: types FileName and clicks Save or Open.
-        /// </summary>
-        private static Timer AnswerFileDialog(string FileName)
-        {
-            return TestHelper.OnModal<Form>(delegate (Form frm)
-            {
-                Button btn_Accept = null;
-                foreach (Control ctl in frm.Controls)
-                {
-                    if (ctl is ComboBox && ((ComboBox)ctl).DropDownStyle == ComboBoxStyle.DropDown)
-                        ctl.Text = FileName;
-                    if (ctl is Button && (ctl.Text == "Save" || ctl.Text == "Open"))
-                        btn_Accept = (Button)ctl;
-                }
-                btn_Accept.PerformClick();
-            });
-        }
-
         private static void SetChecked(CheckedListBox lst, string Item, bool Checked)
         {
             lst.SetItemChecked(lst.Items.IndexOf(Item), Checked);
@@ -474,7 +455,7 @@ namespace PropertyManager.Tests
             MainForm frm_Main = TestHelper.StartMainForm();
             try
             {
-                Timer tmr = AnswerFileDialog(str_File);
+                Timer tmr = TestHelper.AnswerFileDialog(str_File);
                 TestHelper.MenuItem(frm_Main.menuStrip1.Items, "exportDataToolStripMenuItem").PerformClick();
                 tmr.Stop();
             }
@@ -530,7 +511,7 @@ namespace PropertyManager.Tests
             MainForm frm_Main = TestHelper.StartMainForm();
             try
             {
-                Timer tmr = AnswerFileDialog(str_Backup);
+                Timer tmr = TestHelper.AnswerFileDialog(str_Backup);
                 TestHelper.MenuItem(frm_Main.menuStrip1.Items, "backupProjectToolStripMenuItem").PerformClick();
                 tmr.Stop();
                 Assert.True(File.Exists(str_Backup));
@@ -541,7 +522,7 @@ namespace PropertyManager.Tests
                 frm_Main.frm_List.obj_PropertyList.RefreshGrid();
                 Assert.Equal(2, GridRows(frm_Main));
 
-                tmr = AnswerFileDialog(str_Backup);
+                tmr = TestHelper.AnswerFileDialog(str_Backup);
                 TestHelper.MenuItem(frm_Main.menuStrip1.Items, "restoreProjectToolStripMenuItem").PerformClick();
                 tmr.Stop();
                 Assert.Equal(3, GridRows(frm_Main));

@@ -106,6 +106,27 @@ namespace PropertyManager.Tests
             return tmr;
         }
 
+        /// <summary>
+        /// Answers Mono's open/save file dialog: types FileName and clicks Save or Open. Other windows
+        /// are left to their own answers.
+        /// </summary>
+        public static Timer AnswerFileDialog(string FileName)
+        {
+            return TestHelper.OnModal<Form>(delegate (Form frm)
+            {
+                Button btn_Accept = null;
+                foreach (Control ctl in frm.Controls)
+                {
+                    if (ctl is ComboBox && ((ComboBox)ctl).DropDownStyle == ComboBoxStyle.DropDown)
+                        ctl.Text = FileName;
+                    if (ctl is Button && (ctl.Text == "Save" || ctl.Text == "Open"))
+                        btn_Accept = (Button)ctl;
+                }
+                if (btn_Accept != null)
+                    btn_Accept.PerformClick();
+            });
+        }
+
         public static T Find<T>(Control ctl_Parent, string Name) where T : Control
         {
             return (T)ctl_Parent.Controls.Find(Name, true)[0];

@@ -10,5 +10,5 @@ web=$!
 trap 'kill $smtp $web 2>/dev/null' EXIT
 # The program is written for US dollars and dates
 export MONO_IOMAP=all LANG=en_US.UTF-8
-exe=002_PropertyManager/bin/Debug/net48/PropertyManager.exe
+exe=PropertyManager/bin/Debug/net48/PropertyManager.exe
 if [ -n "$DISPLAY" ]; then mono "$exe"; else xvfb-run -a mono "$exe"; fi

@@ -1166,7 +1166,7 @@ namespace PropertyManager
             }
         }
 
-        //This opens the property details form, depending on whether a str_PropertyID was passed
+        //This opens the property details form, depending on whether a PropertyID was passed
         //in or not.
         public void OpenProperty(string PropertyID)
         {
@@ -1778,11 +1778,11 @@ namespace PropertyManager
 
         void importPhotosToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            FolderBrowserDialog fileDialog = new FolderBrowserDialog();
-            fileDialog.Description = "Select directory from which to import photos to the application. Photos should be in the following format: [parcel number]-XX.jpg where XX is any value from 00-99";
-            if (fileDialog.ShowDialog() == DialogResult.OK)
+            FolderBrowserDialog folderDialog = new FolderBrowserDialog();
+            folderDialog.Description = "Select directory from which to import photos to the application. Photos should be in the following format: [parcel number]-XX.jpg where XX is any value from 00-99";
+            if (folderDialog.ShowDialog() == DialogResult.OK)
             {
-                System.IO.DirectoryInfo dInfo = new System.IO.DirectoryInfo(fileDialog.SelectedPath);
+                System.IO.DirectoryInfo dInfo = new System.IO.DirectoryInfo(folderDialog.SelectedPath);
                 foreach (System.IO.FileInfo file in dInfo.GetFiles())
                 {
                     string str_Extension = file.Extension.ToLower();
@@ -2105,13 +2105,13 @@ namespace PropertyManager
 
         private void exportDataToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            SaveFileDialog dig = new SaveFileDialog();
-            dig.DefaultExt = ".csv";
-            dig.Filter = "Comma Separated Values (*.csv)|*.csv";
-            dig.Title = "Export Data to CSV";
-            if (dig.ShowDialog() == DialogResult.OK)
+            SaveFileDialog saveDialog = new SaveFileDialog();
+            saveDialog.DefaultExt = ".csv";
+            saveDialog.Filter = "Comma Separated Values (*.csv)|*.csv";
+            saveDialog.Title = "Export Data to CSV";
+            if (saveDialog.ShowDialog() == DialogResult.OK)
             {
-                Utilities.ExportHelper.ExportPropertyList(Utilities.Globals.obj_PropertyList.Properties, dig.FileName);
+                Utilities.ExportHelper.ExportPropertyList(Utilities.Globals.obj_PropertyList.Properties, saveDialog.FileName);
             }
         }
     }

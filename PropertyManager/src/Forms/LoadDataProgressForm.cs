@@ -33,7 +33,7 @@ namespace PropertyManager.Forms
                 // Progress is Current / Total times 100. For 250 of 1,000 records the bar shows
                 // 25. If Current is above Total, the value goes over 100 and the progress bar
                 // throws.
-                dblProgress = (double)Convert.ToDouble(obj_Importer.CurrentProgress) / Convert.ToDouble(obj_Importer.TotalProgress);
+                dblProgress = Convert.ToDouble(obj_Importer.CurrentProgress) / Convert.ToDouble(obj_Importer.TotalProgress);
                 progressBar1.Value = Convert.ToInt32(dblProgress * 100);
             }
             else

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using System.Security.Cryptography.X509Certificates;
 
 using PropertyManager.Objects;
 using PropertyManager.Utilities;

@@ -305,7 +305,7 @@ namespace PropertyManager.Utilities
                     splitChar[0] = Convert.ToChar(",");                    
 
                     // Get headers to decide how to map columns
-                    string current = lines[headerIndex].ToString();
+                    string current = lines[headerIndex];
                     string[] columns = current.Split(splitChar);
                     foreach (string column in columns)
                     {
@@ -323,7 +323,7 @@ namespace PropertyManager.Utilities
                     }
 
                     // Validation
-                    bool bln_Min = false; bool bln_Map = false;
+                    bool bln_SalesDate = false; bool bln_Map = false;
 
                     // Each header can map to several field names, so one column can fill more than
                     // one property field.
@@ -334,7 +334,7 @@ namespace PropertyManager.Utilities
                         foreach (string field in fields)
                         {
                             if (field == "Sales Date")
-                                bln_Min = true;
+                                bln_SalesDate = true;
                             else if (field == "Map Number")
                                 bln_Map = true;
                         }
@@ -342,7 +342,7 @@ namespace PropertyManager.Utilities
 
                     // The two checks run in order. Only the first missing required column is
                     // reported, and when one is missing no rows are read.
-                    if (!bln_Min)
+                    if (!bln_SalesDate)
                     {
                         MessageBox.Show("Could not find column sale date. This is a required field for the import process. Please check the file and try again.");
                     }
@@ -352,8 +352,6 @@ namespace PropertyManager.Utilities
                     }
                     else
                     {
-                        // Loop until we hit nothing
-                        bool bln_ContinueRead = true;
                         bool bln_ValidProperty = false;
                         int_CurrentProgress = 0;
 
@@ -374,11 +372,11 @@ namespace PropertyManager.Utilities
                             current_property.CountyName = County;
                             current_property.SalesDate = SalesDate;
 
-                            string[] cells = lines[i].ToString().Split(splitChar);
+                            string[] cells = lines[i].Split(splitChar);
 
                             for (int j = 0; j < totalCells; j++)
                             {
-                                string header = (string)arr_Headers[j];
+                                string header = arr_Headers[j];
                                 header = header.ToLower();
                                 // Double spaces are collapsed once. Three spaces become two, and a
                                 // header like that will not match a mapping entry written with one
@@ -388,7 +386,7 @@ namespace PropertyManager.Utilities
                                 // A short row reads its missing trailing cells as empty strings,
                                 // so a row with fewer commas than the header still parses.
                                 if (cells.Length > j)
-                                    current = cells[j].ToString();
+                                    current = cells[j];
                                 else
                                     current = "";
 
@@ -888,7 +886,7 @@ namespace PropertyManager.Utilities
                     }
 
                     // Validation
-                    bool bln_Min = false; bool bln_Map = false;
+                    bool bln_SalesDate = false; bool bln_Map = false;
 
                     foreach (string s in arr_Headers)
                     {
@@ -897,13 +895,13 @@ namespace PropertyManager.Utilities
                         foreach (string field in fields)
                         {
                             if (field == "Sales Date")
-                                bln_Min = true;
+                                bln_SalesDate = true;
                             else if (field == "Map Number")
                                 bln_Map = true;
                         }
                     }
 
-                    if (!bln_Min)
+                    if (!bln_SalesDate)
                     {
                         MessageBox.Show("Could not find column sale date. This is a required field for the import process. Please check the file and try again.");
                     }
@@ -959,7 +957,7 @@ namespace PropertyManager.Utilities
 
                             for (int j = 0; j < arr_Headers.Count; j++)
                             {
-                                string header = (string)arr_Headers[j];
+                                string header = arr_Headers[j];
                                 header = header.ToLower();
                                 header = header.Replace("  ", " ").Trim();
                                 // Cells are read through StringValue and trimmed. Empty cells
@@ -1431,7 +1429,7 @@ namespace PropertyManager.Utilities
 
                             for (int j = 0; j < totalCells; j++)
                             {
-                                string header = (string)arr_Headers[j];
+                                string header = arr_Headers[j];
                                 header = header.ToLower();
                                 header = header.Replace("  ", " ").Trim();
                                 if (sheet.Cells[i + headerIndex + 1, j].Value == null) current = ""; else current = sheet.Cells[i + headerIndex + 1, j].StringValue.Trim();
@@ -1727,7 +1725,7 @@ namespace PropertyManager.Utilities
 
                         foreach (SalesDate sd in currentCounty.SalesDates)
                         {
-                            if (sd.CurrentSalesDate.ToShortDateString() == Convert.ToDateTime(prop.SalesDate).ToShortDateString())
+                            if (sd.CurrentSalesDate.ToShortDateString() == prop.SalesDate.ToShortDateString())
                             {
                                 bln_Exists = true;
                             }
@@ -1736,7 +1734,7 @@ namespace PropertyManager.Utilities
                         if (!bln_Exists)
                         {
                             SalesDate sd = new SalesDate();
-                            sd.CurrentSalesDate = Convert.ToDateTime(prop.SalesDate);
+                            sd.CurrentSalesDate = prop.SalesDate;
                             currentCounty.SalesDates.Add(sd);
                         }
                        

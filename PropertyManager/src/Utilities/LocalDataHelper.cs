@@ -31,9 +31,7 @@ namespace PropertyManager.Utilities
         {
             StringReader reader = new StringReader(SerializedXML);
             XmlSerializer serializer = new XmlSerializer(ObjectType);
-            object obj = serializer.Deserialize(reader);
-
-            return obj;
+            return serializer.Deserialize(reader);
         }
 
         public static void LoadPropertyList(string PropertyListFile)
@@ -439,9 +437,9 @@ namespace PropertyManager.Utilities
 
                 // Deletion runs after enumeration finishes, so the folder is not changed while
                 // GetFiles results are being walked.
-                foreach (string strName in purge)
+                foreach (string strPath in purge)
                 {
-                    File.Delete(strName);                    
+                    File.Delete(strPath);                    
                 }
             }
         }
@@ -473,16 +471,15 @@ namespace PropertyManager.Utilities
             List<string> abbreviations = new List<string>();
             // Builds one States entry per distinct abbreviation, taking the state name from the
             // first zip row seen for it.
-            foreach (Zipcode zipState in Globals.obj_ZipcodeList.Zipcodes)
+            foreach (Zipcode zipcode in Globals.obj_ZipcodeList.Zipcodes)
             {
-                Zipcode zc = zipState;
-                if (!abbreviations.Contains(zc.StateAbbreviation))
+                if (!abbreviations.Contains(zipcode.StateAbbreviation))
                 {
-                    abbreviations.Add(zc.StateAbbreviation);
-                    Zipcode zszip = new Zipcode();
-                    zszip.StateAbbreviation = zc.StateAbbreviation;
-                    zszip.State = zc.State;
-                    Globals.obj_ZipcodeList.States.Add(zszip);
+                    abbreviations.Add(zipcode.StateAbbreviation);
+                    Zipcode state = new Zipcode();
+                    state.StateAbbreviation = zipcode.StateAbbreviation;
+                    state.State = zipcode.State;
+                    Globals.obj_ZipcodeList.States.Add(state);
                 }
             }
 

@@ -121,8 +121,7 @@ namespace PropertyManager.UserControls
             LinearGradientBrush fill = new LinearGradientBrush(rect, Color.White, Color.White, 90f);
             e.Graphics.FillPath(fill, rounded);
 
-            Pen outline = Pens.SteelBlue;
-            e.Graphics.DrawPath(outline, rounded);
+            e.Graphics.DrawPath(Pens.SteelBlue, rounded);
             fill.Dispose();
             rounded.Dispose();
         }

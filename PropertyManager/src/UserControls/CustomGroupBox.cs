@@ -3,7 +3,7 @@ using System.Windows.Forms;
 namespace PropertyManager.UserControls
 {
     /// <summary>
-    /// Provides a BufferedGroupBox control
+    /// Provides a double-buffered GroupBox control
     /// </summary>
     internal class CustomGroupBox : GroupBox
     {

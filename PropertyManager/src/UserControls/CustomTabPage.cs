@@ -1,4 +1,3 @@
-using System.Data.SqlServerCe;
 using System.Windows.Forms;
 
 namespace PropertyManager.UserControls

@@ -41,14 +41,12 @@ namespace PropertyManager.UserControls
                 DirectoryInfo folder = new DirectoryInfo(strDocuments);
 
                 lst_Documents.BeginUpdate();
-                lst_Documents.Items.Clear();
                 ListViewItem lviAttachment;
                 FileInfo AttachedFile;
                 Icon icoItems = SystemIcons.WinLogo;
                 foreach (FileInfo file in folder.GetFiles())
                 {
                     AttachedFile = file;
-                    icoItems = SystemIcons.WinLogo;
 
                     lviAttachment = new ListViewItem(AttachedFile.Name, 1);
                     icoItems = Icon.ExtractAssociatedIcon(AttachedFile.FullName);

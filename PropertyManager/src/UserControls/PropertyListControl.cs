@@ -876,9 +876,9 @@ namespace PropertyManager.UserControls
                         str_OldPropID = OldProp.GUID;
                     }
 
-                    string SalesDate = "";
+                    string str_SalesDate = "";
                     if (ddl_SalesDates.SelectedItem != null && ddl_SalesDates.SelectedItem.ToString() != "All")
-                        SalesDate = ddl_SalesDates.SelectedItem.ToString();
+                        str_SalesDate = ddl_SalesDates.SelectedItem.ToString();
                     
                     string strCounty = "";
                     // ddl_County.Text is "All" or a county name. An empty or "All" value becomes
@@ -899,7 +899,7 @@ namespace PropertyManager.UserControls
                         // The main form's filter button turns green with "!!!" whenever any
                         // criterion is set, including a sales date from this toolbar, so the user
                         // can tell the list is narrowed.
-                        if ((pfFilters.txt_County.Text != "") || (SalesDate != "") || (pfFilters.txt_MapNumber.Text != "") || (pfFilters.txt_OwnerName.Text != "") ||
+                        if ((pfFilters.txt_County.Text != "") || (str_SalesDate != "") || (pfFilters.txt_MapNumber.Text != "") || (pfFilters.txt_OwnerName.Text != "") ||
                             (pfFilters.txt_Description.Text != "") || (strInterested != "") || pfFilters.chk_Struck.Checked || pfFilters.chk_NotStruck.Checked ||
                             (pfFilters.chk_OwnerAtProperty.Checked) || (pfFilters.chk_HasImprovementValue.Checked) || (pfFilters.chk_BoughtFor.Checked))
                         {
@@ -912,12 +912,12 @@ namespace PropertyManager.UserControls
                             Globals.frm_Main.btn_PropertyFilter.BackColor = Color.Transparent;
                         }
 
-                        SortableBindingList<Property> PropView = DatabaseHelper.GetFilteredPropertyList(SalesDate, strCounty, pfFilters.txt_County.Text, pfFilters.txt_MapNumber.Text, pfFilters.txt_OwnerName.Text, pfFilters.txt_Description.Text, strInterested, pfFilters.chk_Struck.Checked, pfFilters.chk_NotStruck.Checked, pfFilters.chk_OwnerAtProperty.Checked, pfFilters.chk_HasImprovementValue.Checked, pfFilters.chk_BoughtFor.Checked);
+                        SortableBindingList<Property> PropView = DatabaseHelper.GetFilteredPropertyList(str_SalesDate, strCounty, pfFilters.txt_County.Text, pfFilters.txt_MapNumber.Text, pfFilters.txt_OwnerName.Text, pfFilters.txt_Description.Text, strInterested, pfFilters.chk_Struck.Checked, pfFilters.chk_NotStruck.Checked, pfFilters.chk_OwnerAtProperty.Checked, pfFilters.chk_HasImprovementValue.Checked, pfFilters.chk_BoughtFor.Checked);
                         dg_PropertyList.DataSource = PropView;
                     }
                     else
                     {
-                        SortableBindingList<Property> PropView = DatabaseHelper.GetFilteredPropertyList(SalesDate, strCounty, "", "", "", "", "", false, false, false,false,false);
+                        SortableBindingList<Property> PropView = DatabaseHelper.GetFilteredPropertyList(str_SalesDate, strCounty, "", "", "", "", "", false, false, false,false,false);
                         dg_PropertyList.DataSource = PropView;
                     }
 
@@ -939,8 +939,8 @@ namespace PropertyManager.UserControls
                     {
                         foreach (DataGridViewRow dgRow in this.dg_PropertyList.Rows)
                         {
-                            Property dr = (Property)dgRow.DataBoundItem;
-                            if (dr.GUID == str_OldPropID)
+                            Property obj_Property = (Property)dgRow.DataBoundItem;
+                            if (obj_Property.GUID == str_OldPropID)
                             {
                                 dg_PropertyList.ClearSelection();
                                 this.dg_PropertyList[int_ColIndex, dgRow.Index].Selected = true;
@@ -1001,8 +1001,8 @@ namespace PropertyManager.UserControls
                             // saved.
                             foreach (DataGridViewRow dgRow in this.dg_PropertyList.Rows)
                             {
-                                Property dr = (Property)dgRow.DataBoundItem;
-                                if (dr.MapNumber.Trim() == Globals.frm_Main.frm_PropertyDetails.txt_MapNumber.Text || Globals.frm_Main.frm_PropertyDetails.str_PropertyID == "")
+                                Property obj_Property = (Property)dgRow.DataBoundItem;
+                                if (obj_Property.MapNumber.Trim() == Globals.frm_Main.frm_PropertyDetails.txt_MapNumber.Text || Globals.frm_Main.frm_PropertyDetails.str_PropertyID == "")
                                 {
                                     bln_found = true;
                                     break;
@@ -1176,15 +1176,15 @@ namespace PropertyManager.UserControls
             // Select property by Map Number and retun it's GUID
             for (int i = 0; i < dg_PropertyList.Rows.Count; i++)
             {
-                Property dr = (Property)this.dg_PropertyList.Rows[i].DataBoundItem;
+                Property obj_Property = (Property)this.dg_PropertyList.Rows[i].DataBoundItem;
                 // Exact, case-sensitive match with no trimming, unlike the trimmed compare in
                 // RefreshGrid. Returns the first match, or "" with the selection unchanged.
-                if (dr.MapNumber == str_MapNumber)
+                if (obj_Property.MapNumber == str_MapNumber)
                 {
                     dg_PropertyList.ClearSelection();
                     this.dg_PropertyList[0, i].Selected = true;
                     SelectedIndex = i;
-                    return dr.GUID;
+                    return obj_Property.GUID;
                 }
             }
             return "";
@@ -1405,11 +1405,6 @@ namespace PropertyManager.UserControls
 
         private void dg_PropertyList_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex < 0)
-            {
-
-            }
-
             SelectedIndex = e.RowIndex;
         }
 
@@ -1445,10 +1440,6 @@ namespace PropertyManager.UserControls
                     brushBackground.Dispose();
 
                     e.CellStyle.BackColor = c;
-
-                    if (e.ColumnIndex == 1)
-                    {
-                    }
 
 
                 }
@@ -1647,15 +1638,15 @@ namespace PropertyManager.UserControls
         {
             Point p = dg_PropertyList.PointToClient(Cursor.Position);
             DataGridView.HitTestInfo hit = dg_PropertyList.HitTest(p.X, p.Y);
-            int int_ColG = this.col_Photo.Index;
-            int int_ColN = this.col_Notes2.Index;
-            Property dr;
-            if (hit.ColumnIndex == int_ColG && hit.RowIndex >= 0)
+            int int_ColPhoto = this.col_Photo.Index;
+            int int_ColNotes = this.col_Notes2.Index;
+            Property obj_Property;
+            if (hit.ColumnIndex == int_ColPhoto && hit.RowIndex >= 0)
             {
                 this.Cursor = Cursors.Hand;
-                dr = (Property)this.dg_PropertyList.Rows[hit.RowIndex].DataBoundItem;
+                obj_Property = (Property)this.dg_PropertyList.Rows[hit.RowIndex].DataBoundItem;
                 
-                if (dr.HasPhoto)
+                if (obj_Property.HasPhoto)
                 {
                     // Hides the popup when the pointer moves to another row, so the block below
                     // reopens it for the new row.
@@ -1683,11 +1674,11 @@ namespace PropertyManager.UserControls
                         Point pLoc = dg_PropertyList.PointToScreen(new Point(hit.ColumnX, hit.RowY));
 
                         frm_Photo.Left = pLoc.X + col_Photo.Width + 2;
-                        int TopMost = Screen.PrimaryScreen.Bounds.Height - frm_Photo.Height;
-                        frm_Photo.Top = Math.Min(pLoc.Y, TopMost);
+                        int int_MaxTop = Screen.PrimaryScreen.Bounds.Height - frm_Photo.Height;
+                        frm_Photo.Top = Math.Min(pLoc.Y, int_MaxTop);
                         frm_Photo.BackgroundImageLayout = ImageLayout.Zoom;
 
-                        frm_Photo.BackgroundImage = dr.GetFirstImage();
+                        frm_Photo.BackgroundImage = obj_Property.GetFirstImage();
 
                         // Squares the form to its larger side first, then shrinks one side to the
                         // image's aspect ratio. For a 400x300 square and an 800x600 image, the
@@ -1715,11 +1706,11 @@ namespace PropertyManager.UserControls
                     frm_Photo.Visible = false;
                 }
             }
-            else if (hit.ColumnIndex == int_ColN && hit.RowIndex >= 0)
+            else if (hit.ColumnIndex == int_ColNotes && hit.RowIndex >= 0)
             {
                 this.Cursor = Cursors.Hand;
-                dr = (Property)this.dg_PropertyList.Rows[hit.RowIndex].DataBoundItem;
-                this.dg_PropertyList.Rows[hit.RowIndex].Cells[hit.ColumnIndex].ToolTipText = dr.Notes;
+                obj_Property = (Property)this.dg_PropertyList.Rows[hit.RowIndex].DataBoundItem;
+                this.dg_PropertyList.Rows[hit.RowIndex].Cells[hit.ColumnIndex].ToolTipText = obj_Property.Notes;
             }
             else
             {
@@ -1981,12 +1972,12 @@ namespace PropertyManager.UserControls
         /// </summary>
         public List<int> GetDisplayInecies()
         {
-            List<int> int_Ret = new List<int>();
+            List<int> arr_DisplayIndices = new List<int>();
             foreach (DataGridViewColumn col in dg_PropertyList.Columns)
             {
-                int_Ret.Add(col.DisplayIndex);
+                arr_DisplayIndices.Add(col.DisplayIndex);
             }
-            return int_Ret;
+            return arr_DisplayIndices;
         }
 
         private void dg_PropertyList_CellMouseMove(object sender, DataGridViewCellMouseEventArgs e)

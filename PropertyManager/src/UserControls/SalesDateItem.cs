@@ -29,19 +29,19 @@ namespace PropertyManager.UserControls
                 // A year of 1900 marks an unset date, matching the SalesDate defaults, and that
                 // line is left out of the tooltip.
                 string strTip = "Sales Date: " + obj_SalesDate.CurrentSalesDate.ToShortDateString();
-                if ( !(obj_SalesDate.RedemptionDate.Year == 1900))
+                if (obj_SalesDate.RedemptionDate.Year != 1900)
                     strTip = strTip + "\r\nRedemption Date: " + obj_SalesDate.RedemptionDate.ToShortDateString();
-                if ( !(obj_SalesDate.TaxDueDate.Year == 1900))
+                if (obj_SalesDate.TaxDueDate.Year != 1900)
                     strTip = strTip + "\r\nTax Due Date: " + obj_SalesDate.TaxDueDate.ToShortDateString();
-                if (!(obj_SalesDate.DeedApplication.Year == 1900))
+                if (obj_SalesDate.DeedApplication.Year != 1900)
                     strTip = strTip + "\r\nApply for Deed: " + obj_SalesDate.DeedApplication.ToShortDateString();
-                if ( !(obj_SalesDate.ForeclosureDate.Year == 1900))
+                if (obj_SalesDate.ForeclosureDate.Year != 1900)
                     strTip = strTip + "\r\nForeclosure Date: " + obj_SalesDate.ForeclosureDate.ToShortDateString();
-                if (!(obj_SalesDate.FileDeed.Year == 1900))
+                if (obj_SalesDate.FileDeed.Year != 1900)
                     strTip = strTip + "\r\nFile Deed: " + obj_SalesDate.FileDeed.ToShortDateString();
-                if ( !(obj_SalesDate.NextSalesDate.Year == 1900))
+                if (obj_SalesDate.NextSalesDate.Year != 1900)
                     strTip = strTip + "\r\nNext Sales Date: " + obj_SalesDate.NextSalesDate.ToShortDateString();
-                if ( !(obj_SalesDate.RegistrationDate.Year == 1900))
+                if (obj_SalesDate.RegistrationDate.Year != 1900)
                     strTip = strTip + "\r\nRegistration Date: " + obj_SalesDate.RegistrationDate.ToShortDateString();
 
                 toolTip1.SetToolTip(lbl_SalesDate, strTip);

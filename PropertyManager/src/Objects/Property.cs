@@ -542,8 +542,8 @@ namespace PropertyManager.Objects
                             // sides are trimmed but the comparison is case-sensitive. A file
                             // without a hyphen is skipped rather than matched, since LastIndexOf
                             // would return -1 and Substring would throw.
-                            string l = f.Name.Substring(0, f.Name.LastIndexOf("-"));
-                            if (l.Trim() == this.str_MapNumber.Trim())
+                            string str_PhotoMapNumber = f.Name.Substring(0, f.Name.LastIndexOf("-"));
+                            if (str_PhotoMapNumber.Trim() == this.str_MapNumber.Trim())
                             {
                                 return true;
                             }
@@ -568,8 +568,8 @@ namespace PropertyManager.Objects
                 {
                     if (f.Name.Contains("-"))
                     {
-                        string l = f.Name.Substring(0, f.Name.LastIndexOf("-"));
-                        if (l.Trim() == this.str_MapNumber.Trim())
+                        string str_PhotoMapNumber = f.Name.Substring(0, f.Name.LastIndexOf("-"));
+                        if (str_PhotoMapNumber.Trim() == this.str_MapNumber.Trim())
                         {
                             // Each image is loaded through DrawingHelper.GetImageCopy rather than
                             // opened directly from the path.
@@ -594,8 +594,8 @@ namespace PropertyManager.Objects
                 {
                     if (f.Name.Contains("-"))
                     {
-                        string l = f.Name.Substring(0, f.Name.LastIndexOf("-"));
-                        if (l.Trim() == this.str_MapNumber.Trim())
+                        string str_PhotoMapNumber = f.Name.Substring(0, f.Name.LastIndexOf("-"));
+                        if (str_PhotoMapNumber.Trim() == this.str_MapNumber.Trim())
                         {
                             return DrawingHelper.GetImageCopy(f.FullName);
                         }

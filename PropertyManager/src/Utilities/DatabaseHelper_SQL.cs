@@ -44,9 +44,9 @@ namespace PropertyManager.Utilities
             DataSet ReturnedSet = new DataSet();
             try
             {
-                SqlCeDataAdapter test = new SqlCeDataAdapter(SQLQuery, GetConnectionString());
+                SqlCeDataAdapter oAdapter = new SqlCeDataAdapter(SQLQuery, GetConnectionString());
                 // Fill opens and closes the connection itself, so no explicit Open is needed here.
-                test.Fill(ReturnedSet);
+                oAdapter.Fill(ReturnedSet);
             }
             catch (Exception ex)
             {
@@ -66,10 +66,10 @@ namespace PropertyManager.Utilities
                 SqlCeConnection oConn = new SqlCeConnection(GetConnectionString());
                 SqlCeCommand oCmd = new SqlCeCommand(SQLQuery, oConn);
                 oCmd.Parameters.AddRange(Parameters);
-                SqlCeDataAdapter test = new SqlCeDataAdapter(oCmd);
+                SqlCeDataAdapter oAdapter = new SqlCeDataAdapter(oCmd);
                 // The adapter opens the parameterised command's connection for the fill and closes
                 // it afterwards.
-                test.Fill(ReturnedSet);
+                oAdapter.Fill(ReturnedSet);
             }
             catch (Exception ex)
             {

@@ -31,8 +31,7 @@ namespace PropertyManager.Utilities
         /// </summary>
         public static Pen GetOutlinePen()
         {
-            Pen pen = new Pen( new SolidBrush( Color.FromArgb( 50, 255, 255, 255 ) ), 1 );
-            return pen;
+            return new Pen( new SolidBrush( Color.FromArgb( 50, 255, 255, 255 ) ), 1 );
         }
 
         /// <summary>
@@ -40,8 +39,7 @@ namespace PropertyManager.Utilities
         /// </summary>
         public static SolidBrush GetTextBrush()
         {
-            SolidBrush br = new SolidBrush( Color.FromArgb( 150, 255, 255, 255 ) );
-            return br;
+            return new SolidBrush( Color.FromArgb( 150, 255, 255, 255 ) );
         }
 
         /// <summary>
@@ -66,7 +64,7 @@ namespace PropertyManager.Utilities
                         intBackgroundPixels++;
                 }
 
-            double dblBackgroundRatio = (double)Convert.ToDouble( intBackgroundPixels ) / intTotalPixels;
+            double dblBackgroundRatio = Convert.ToDouble( intBackgroundPixels ) / intTotalPixels;
             
             if ( dblBackgroundRatio > 0.99f )
                 return true;

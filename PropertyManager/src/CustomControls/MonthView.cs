@@ -151,8 +151,6 @@ namespace PropertyManager.CustomControls
                 GraphicsPath path = DrawingHelper.GetRoundedRectangle(rect_Drawing, rect_Drawing.Height / 3);
                 LinearGradientBrush br;
 
-                Pen pen_DrawingOutline = pen_Outline;
-
                 if (obj_MouseOver != null)
                 {
                     // Days are matched by full DateTime equality, so hover or selection only
@@ -194,12 +192,12 @@ namespace PropertyManager.CustomControls
                 {
                     if (Globals.IsSameDay(obj_Alert.Deadline, obj_Date.CalendarDate))
                     {
-                        var m = new Rectangle(
+                        var rect_Alarm = new Rectangle(
                             rect_Drawing.Left + rect_Drawing.Width / 4,
                             rect_Drawing.Top + rect_Drawing.Height / 4,
                             rect_Drawing.Width / 4,
                             rect_Drawing.Height / 4);
-                        using (Bitmap bmp_Alarm = Properties.Resources.alarmclock) gfx.DrawImage(bmp_Alarm, m);
+                        using (Bitmap bmp_Alarm = Properties.Resources.alarmclock) gfx.DrawImage(bmp_Alarm, rect_Alarm);
                     }
                 }
 
@@ -211,84 +209,84 @@ namespace PropertyManager.CustomControls
                         // flag is false. Once it is marked done, the icon disappears.
                         if (Globals.IsSameDay(obj_SalesDate.CurrentSalesDate, obj_Date.CalendarDate) && !obj_SalesDate.CurrentSalesDateDone)
                         {
-                            var m = new Rectangle(
+                            var rect_Alarm = new Rectangle(
                                 rect_Drawing.Left + rect_Drawing.Width / 4,
                                 rect_Drawing.Top + rect_Drawing.Height / 4,
                                 rect_Drawing.Width / 4,
                                 rect_Drawing.Height / 4);
-                            using (Bitmap bmp_Alarm = Properties.Resources.alarmclock) gfx.DrawImage(bmp_Alarm, m);
+                            using (Bitmap bmp_Alarm = Properties.Resources.alarmclock) gfx.DrawImage(bmp_Alarm, rect_Alarm);
                         }
                         if (Globals.IsSameDay(obj_SalesDate.DeedApplication, obj_Date.CalendarDate) && !obj_SalesDate.DeedApplicationDone)
                         {
-                            var m = new Rectangle(
+                            var rect_Alarm = new Rectangle(
                                 rect_Drawing.Left + rect_Drawing.Width / 4,
                                 rect_Drawing.Top + rect_Drawing.Height / 4,
                                 rect_Drawing.Width / 4,
                                 rect_Drawing.Height / 4);
-                            using (Bitmap bmp_Alarm = Properties.Resources.alarmclock) gfx.DrawImage(bmp_Alarm, m);
+                            using (Bitmap bmp_Alarm = Properties.Resources.alarmclock) gfx.DrawImage(bmp_Alarm, rect_Alarm);
                         }
                         if (Globals.IsSameDay(obj_SalesDate.FileDeed, obj_Date.CalendarDate) && !obj_SalesDate.FileDeedDone)
                         {
-                            var m = new Rectangle(
+                            var rect_Alarm = new Rectangle(
                                 rect_Drawing.Left + rect_Drawing.Width / 4,
                                 rect_Drawing.Top + rect_Drawing.Height / 4,
                                 rect_Drawing.Width / 4,
                                 rect_Drawing.Height / 4);
-                            using (Bitmap bmp_Alarm = Properties.Resources.alarmclock) gfx.DrawImage(bmp_Alarm, m);
+                            using (Bitmap bmp_Alarm = Properties.Resources.alarmclock) gfx.DrawImage(bmp_Alarm, rect_Alarm);
                         }
                         if (Globals.IsSameDay(obj_SalesDate.ForeclosureDate, obj_Date.CalendarDate) && !obj_SalesDate.ForeclosureDateDone)
                         {
-                            var m = new Rectangle(
+                            var rect_Alarm = new Rectangle(
                                 rect_Drawing.Left + rect_Drawing.Width / 4,
                                 rect_Drawing.Top + rect_Drawing.Height / 4,
                                 rect_Drawing.Width / 4,
                                 rect_Drawing.Height / 4);
-                            using (Bitmap bmp_Alarm = Properties.Resources.alarmclock) gfx.DrawImage(bmp_Alarm, m);
+                            using (Bitmap bmp_Alarm = Properties.Resources.alarmclock) gfx.DrawImage(bmp_Alarm, rect_Alarm);
                         }
                         if (Globals.IsSameDay(obj_SalesDate.NextSalesDate, obj_Date.CalendarDate) && !obj_SalesDate.NextSalesDateDone)
                         {
-                            var m = new Rectangle(
+                            var rect_Alarm = new Rectangle(
                                 rect_Drawing.Left + rect_Drawing.Width / 4,
                                 rect_Drawing.Top + rect_Drawing.Height / 4,
                                 rect_Drawing.Width / 4,
                                 rect_Drawing.Height / 4);
-                            using (Bitmap bmp_Alarm = Properties.Resources.alarmclock) gfx.DrawImage(bmp_Alarm, m);
+                            using (Bitmap bmp_Alarm = Properties.Resources.alarmclock) gfx.DrawImage(bmp_Alarm, rect_Alarm);
                         }
                         if (Globals.IsSameDay(obj_SalesDate.RedemptionDate, obj_Date.CalendarDate) && !obj_SalesDate.RedemptionDateDone)
                         {
-                            var m = new Rectangle(
+                            var rect_Alarm = new Rectangle(
                                 rect_Drawing.Left + rect_Drawing.Width / 4,
                                 rect_Drawing.Top + rect_Drawing.Height / 4,
                                 rect_Drawing.Width / 4,
                                 rect_Drawing.Height / 4);
-                            using (Bitmap bmp_Alarm = Properties.Resources.alarmclock) gfx.DrawImage(bmp_Alarm, m);
+                            using (Bitmap bmp_Alarm = Properties.Resources.alarmclock) gfx.DrawImage(bmp_Alarm, rect_Alarm);
                         }
                         if (Globals.IsSameDay(obj_SalesDate.RegistrationDate, obj_Date.CalendarDate) && !obj_SalesDate.RegistrationDateDone)
                         {
-                            var m = new Rectangle(
+                            var rect_Alarm = new Rectangle(
                                 rect_Drawing.Left + rect_Drawing.Width / 4,
                                 rect_Drawing.Top + rect_Drawing.Height / 4,
                                 rect_Drawing.Width / 4,
                                 rect_Drawing.Height / 4);
-                            using (Bitmap bmp_Alarm = Properties.Resources.alarmclock) gfx.DrawImage(bmp_Alarm, m);
+                            using (Bitmap bmp_Alarm = Properties.Resources.alarmclock) gfx.DrawImage(bmp_Alarm, rect_Alarm);
                         }
                         if (Globals.IsSameDay(obj_SalesDate.PurchaseDate, obj_Date.CalendarDate) && !obj_SalesDate.PurchaseDateDone)
                         {
-                            var m = new Rectangle(
+                            var rect_Alarm = new Rectangle(
                                 rect_Drawing.Left + rect_Drawing.Width / 4,
                                 rect_Drawing.Top + rect_Drawing.Height / 4,
                                 rect_Drawing.Width / 4,
                                 rect_Drawing.Height / 4);
-                            using (Bitmap bmp_Alarm = Properties.Resources.alarmclock) gfx.DrawImage(bmp_Alarm, m);
+                            using (Bitmap bmp_Alarm = Properties.Resources.alarmclock) gfx.DrawImage(bmp_Alarm, rect_Alarm);
                         }
                         if (Globals.IsSameDay(obj_SalesDate.TaxDueDate, obj_Date.CalendarDate) && !obj_SalesDate.TaxDueDateDone)
                         {
-                            var m = new Rectangle(
+                            var rect_Alarm = new Rectangle(
                                 rect_Drawing.Left + rect_Drawing.Width / 4,
                                 rect_Drawing.Top + rect_Drawing.Height / 4,
                                 rect_Drawing.Width / 4,
                                 rect_Drawing.Height / 4);
-                            using (Bitmap bmp_Alarm = Properties.Resources.alarmclock) gfx.DrawImage(bmp_Alarm, m);
+                            using (Bitmap bmp_Alarm = Properties.Resources.alarmclock) gfx.DrawImage(bmp_Alarm, rect_Alarm);
                         }
                     }
                 }
@@ -329,7 +327,7 @@ namespace PropertyManager.CustomControls
                     // The clip is reset before drawing the outline and text, so that later cells
                     // are not clipped to this cell.
                     gfx.ResetClip();
-                    gfx.DrawPath(pen_DrawingOutline, path);
+                    gfx.DrawPath(pen_Outline, path);
 
                     if (Globals.IsSameDay(obj_Date.CalendarDate, System.DateTime.Now)) gfx.DrawString(obj_Date.CalendarDate.Day.ToString(), DrawingHelper.GetTextFont(int_TextHeight, false), new SolidBrush(Color.FromArgb(150, Color.Black)), rect_Drawing, strForm);
                     else gfx.DrawString(obj_Date.CalendarDate.Day.ToString(), DrawingHelper.GetTextFont(int_TextHeight, false), DrawingHelper.GetTextBrush(), rect_Drawing, strForm);

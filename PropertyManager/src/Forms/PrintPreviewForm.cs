@@ -126,7 +126,7 @@ namespace PropertyManager.Forms
 				int int_ColumnWidth = 150;
 				Rectangle rect;
 				Rectangle rect2;
-				string str_Owned = "";
+				string str_YesNo = "";
 				Font myFontTitle = new Font("Arial", 10, FontStyle.Bold, GraphicsUnit.Point);
 				Font myFontHeading = new Font("Arial", 8, FontStyle.Bold, GraphicsUnit.Point);
 				Font myFontRegular = new Font("Arial", 8, FontStyle.Regular, GraphicsUnit.Point);
@@ -314,24 +314,24 @@ namespace PropertyManager.Forms
 						e.Graphics.DrawString(obj.Legal, myFontRegular, Brushes.Black, rect2);
 						//Owner Lives at Property
 						if (obj.OwnerLivesAtProperty)
-							str_Owned = "Yes";
+							str_YesNo = "Yes";
 						else
-							str_Owned = "No";
+							str_YesNo = "No";
 						rect = new Rectangle(e.MarginBounds.X, rect.Y + rect.Height,
 									e.MarginBounds.Width / 2, int_RowHeight);
 						rect2 = new Rectangle(rect.X + int_ColumnWidth, rect.Y, rect.Width, rect.Height);
 						e.Graphics.DrawString("Owner at Property:", myFontHeading, Brushes.Black, rect);
-						e.Graphics.DrawString(str_Owned, myFontRegular, Brushes.Black, rect2);
+						e.Graphics.DrawString(str_YesNo, myFontRegular, Brushes.Black, rect2);
 						//Struck
 						if (obj.Struck.ToLower() == "yes")
-							str_Owned = "Yes";
+							str_YesNo = "Yes";
 						else
-							str_Owned = "No";
+							str_YesNo = "No";
 						rect = new Rectangle(e.MarginBounds.X, rect.Y + rect.Height,
 									e.MarginBounds.Width / 2, int_RowHeight);
 						rect2 = new Rectangle(rect.X + int_ColumnWidth, rect.Y, rect.Width, rect.Height);
 						e.Graphics.DrawString("Struck:", myFontHeading, Brushes.Black, rect);
-						e.Graphics.DrawString(str_Owned, myFontRegular, Brushes.Black, rect2);
+						e.Graphics.DrawString(str_YesNo, myFontRegular, Brushes.Black, rect2);
 						
 						// OWNER INFORMATION
 						rect = new Rectangle(e.MarginBounds.X, rect.Y + (rect.Height * 3),
